@@ -36,9 +36,9 @@ namespace LsdnConverter {
 
                     // The three result arrays are parallel, so entry i in each one describes the
                     // same paper.
-                    int ipPaperNo = p.ToInt32();
-                    int ipName = p2.ToInt32();
-                    int ipPaperSize = p3.ToInt32();
+                    long ipPaperNo = p.ToInt64();
+                    long ipName = p2.ToInt64();
+                    long ipPaperSize = p3.ToInt64();
                     
                     //ポインタから整数に変換
                     for (int i = 0; i < lCnt; i++) {
