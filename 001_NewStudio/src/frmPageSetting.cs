@@ -44,13 +44,13 @@ namespace New_Studio
 
 			//以前の印刷会社設定の反映(印刷会社設定の取捨して逆再生)
 			switch (this.classMyPage.SelectPriType) {
-                case clsPageSetting.enSelectPriType.General:
+                case enSelectPriType.General:
 					optPriType_1.Checked = true;
 					break;
-                case clsPageSetting.enSelectPriType.Command:
+                case enSelectPriType.Command:
 					optPriType_4.Checked = true;
 					break;
-                case clsPageSetting.enSelectPriType.OtherWin when clsOption.iProMode == 1:
+                case enSelectPriType.OtherWin when clsOption.iProMode == 1:
 					//BS2mode時は印刷会社使用しない選択を使用しない
 					optPriType_2.Checked = true;
 					break;
@@ -72,7 +72,7 @@ namespace New_Studio
 					SetPrinterView(2, "");
 				}
                 //通常運用時の画面初期化
-			} else if (this.classMyPage.SelectPriType == clsPageSetting.enSelectPriType.OtherWin & clsOption.iProMode == 0) {
+			} else if (this.classMyPage.SelectPriType == enSelectPriType.OtherWin & clsOption.iProMode == 0) {
 				//ラベラー２の時は、印刷会社を利用しない
 				SetPrinterView(2, "");
 			} else {
@@ -195,7 +195,7 @@ namespace New_Studio
 				//初期値
 				float fTmp = 0;
 
-				if (classMyPage.PrinterType == clsPageSetting.enPrinterType.Windows) {
+				if (classMyPage.PrinterType == enPrinterType.Windows) {
 					if (sNowDriverName.IndexOf(SLName) > -1 || sNowDriverName.IndexOf(SIName) > -1) {
 						fTmp = clsTools.MIComv_Scr(this.classMyPage.Printer_Win.SLPitch / 10f);
 					} else {
