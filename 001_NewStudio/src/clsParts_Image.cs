@@ -462,7 +462,7 @@ namespace New_Studio
             {
                 // A logo stored on the printer is not rotated in software, so the rotation command
                 // is sent to the printer instead.
-                sCommand = sCommand + clsPrinter_Com_I.PartsRotation(Rotation, classPrinter_Com_Ishida.PrinterDPI, this.PrintPoint, this.PartsSize);
+                sCommand = sCommand + clsPrinter_Com_I.PartsRotation(this.PrintRotate, classPrinter_Com_Ishida.PrinterDPI, this.PrintPoint, this.PartsSize);
                 sCommand = sCommand + clsPrinter_Com_I.AddComChr("GC" + this.MemImageName.ToString());
             }
 

@@ -21,5 +21,10 @@ namespace New_Studio
         /// <summary>作成中の印刷コマンド</summary>
         private string sCommandText = "";
         public string CommandText { get { return this.sCommandText; } set { this.sCommandText = value; } }
+        // 以下のコマンド作成はコマンドプリンタの課題で作る (今は空のコマンド)
+        public static string ChgPointToCom(System.Drawing.PointF pfPoint, int iDpi) { return ""; }
+        public static string AddComChr(string sCom) { return ""; }
+        public static string PartsRotation(int iRotate, int iDpi, System.Drawing.PointF pfPoint, System.Drawing.SizeF szSize) { return ""; }
+        public string GetBitmapTextCommand(System.IO.MemoryStream ms) { return ""; }
     }
 }

@@ -114,5 +114,8 @@ namespace New_Studio
         /// <summary>0:メモリカードを使わない</summary>
         private int iMemCardFlg = 0;
         public int MemCardFlg { get { return this.iMemCardFlg; } set { this.iMemCardFlg = value; } }
+        // 以下のコマンド作成はコマンドプリンタの課題で作る (今は何もしない)
+        public static void MakeImageCommand(clsPrinter_Com_Rcl cRcl, byte[] byImage, System.Drawing.PointF pfPoint, System.Drawing.SizeF szSize, int iRotate, string sName, bool bFlg) { }
+        public static System.Drawing.Point ChgPoint(System.Drawing.PointF pfPoint) { return System.Drawing.Point.Empty; }
     }
 }

@@ -364,5 +364,15 @@ namespace New_Studio
                 cmb.SelectedIndex = 0;
         }
         #endregion
+
+        /// <summary>部品の種類ごとのデータチェック (PartsCheck)。0:OK 0未満:エラー (文字・線・画像以外は 0)</summary>
+        public static int CheckParts(clsParts_Base cParts, string sData, bool bPrintFlg, bool bMsgFlg)
+        {
+            if (cParts is clsParts_Text) return ((clsParts_Text)cParts).PartsCheck(sData, bPrintFlg, bMsgFlg);
+            if (cParts is clsParts_Barcode) return ((clsParts_Barcode)cParts).PartsCheck(sData, bPrintFlg, bMsgFlg);
+            if (cParts is clsParts_2DCode) return ((clsParts_2DCode)cParts).PartsCheck(sData, bPrintFlg, bMsgFlg);
+            if (cParts is clsParts_Link) return ((clsParts_Link)cParts).PartsCheck(sData, bPrintFlg, bMsgFlg);
+            return 0;
+        }
     }
 }
