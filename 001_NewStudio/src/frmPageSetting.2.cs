@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Infragistics.Win.UltraWinEditors;
 using C1.Win.C1FlexGrid;
 using Microsoft.Win32;
 

@@ -2,7 +2,6 @@ namespace New_Studio
 {
     using Infragistics.Win;
     using Infragistics.Win.UltraWinTabControl;
-    using LabelStudioN_R.Resources;
     using Microsoft.VisualBasic;
     using System;
     using System.Drawing;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win;
-using QRmakerProLib;
 
 namespace New_Studio
 {

@@ -586,7 +586,7 @@ namespace New_Studio
 		private void tbarSLSpeed_Scroll(System.Object sender, System.EventArgs e)
 		{
 			// The division option applies only at speed 1 with speed enabled on an SL printer.
-			if (tbarSLSpeed.Value == 1 && chkSLSpeed.Checked == true && sNowPrinterName.IndexOf(frmPageSetting.SLName) > -1) {
+			if (tbarSLSpeed.Value == 1 && chkSLSpeed.Checked == true && sNowPrinterName.IndexOf(SLName) > -1) {
 				if (this.chkSLDivision.Checked == true) {
 					this.chkSLDivision.Visible = true;
 					this.chkSLDivision_CheckedChanged(sender, e);
@@ -597,7 +597,7 @@ namespace New_Studio
 				this.lblSLDivision.Visible = false;
 			}
 			
-			if (this.chkSLSpeed.Checked == true && sNowPrinterName.IndexOf(frmPageSetting.SIName) > -1) {
+			if (this.chkSLSpeed.Checked == true && sNowPrinterName.IndexOf(SIName) > -1) {
 				if (this.chkSIPaperType.Checked == true) {
 					this.cmbSIPaperInk_SelectedIndexChanged(sender, e);
 				}
@@ -831,7 +831,7 @@ namespace New_Studio
 		{
 			// While Shift is held, the hidden division and interval options are shown.
 			if (e.Shift == true && (this.chkSLDivision.Checked == false)) {
-				if (tbarSLSpeed.Value == 1 && chkSLSpeed.Checked == true && sNowPrinterName.IndexOf(frmPageSetting.SLName) > -1) {
+				if (tbarSLSpeed.Value == 1 && chkSLSpeed.Checked == true && sNowPrinterName.IndexOf(SLName) > -1) {
 					this.chkSLDivision.Visible = true;
 				}
 			}

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinEditors;
 
 namespace New_Studio
 {
