@@ -580,12 +580,12 @@ namespace New_Studio
             return arRows;
         }
 
-        /// <summary>データベース入力の部品があるか (印刷の1枚ずつにデータを取る)</summary>
+        /// <summary>印刷の1枚ずつにデータを取る部品 (データベース入力、データのある画像部品) があるか</summary>
         public static bool ChkDatabaseUpdate(ArrayList PartsData)
         {
             foreach (clsParts_Base cParts in PartsData)
             {
-                if (cParts.InputType == enInputType.Database)
+                if (cParts.InputType == enInputType.Database || (cParts is clsParts_Image && cParts.PrintData != ""))
                     return true;
             }
             return false;
