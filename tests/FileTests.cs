@@ -1,12 +1,14 @@
 using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using New_Studio;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Label files: .lsdn load/save round trip, the older .lsd form, missing and broken files.</summary>
+    /// <summary>Label files: .lsdn load/save round trip, the older .lsd form, missing and broken files; the converter.</summary>
     public class FileTests
     {
         // A .lsdn written by hand: lengths in mm, a 2x1 PNG, text with CRLF.
@@ -101,6 +103,28 @@ B</ListData></clsParts_Text>
             Assert.Equal(-2, Load(Path.Combine(sDir, "bad.lsdn"), "<Setting />", out ar, out ps));
             Assert.Equal(-2, Load(Path.Combine(sDir, "bad.lsd"), "<LabelStudio><PartsList><frmPrint /></PartsList></LabelStudio>", out ar, out ps));
             Assert.Empty(ar);
+        }
+
+        [Fact]
+        public void Converter_LsdToLsdn_WithTheFontTableAndAWindowsPrinter()
+        {
+            string sDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FileTests3")).FullName;
+            File.WriteAllText(Path.Combine(sDir, "tag.lsd"), "<LabelStudio><PageSetting><PrinterType>RCL</PrinterType></PageSetting><PartsList>"
+                + "<clsParts_Text><FontName>M</FontName><FontSize>3</FontSize></clsParts_Text><clsParts_Text><FontName>XS</FontName></clsParts_Text></PartsList></LabelStudio>");
+            using (LsdnConverter.frmMain frm = new LsdnConverter.frmMain())
+            {
+                BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((ListBox)typeof(LsdnConverter.frmMain).GetField("lstFont", bf).GetValue(frm)).Items.Add("M,3,3,DejaVu Sans,10,10,False,0,True");
+                string sRet = (string)typeof(LsdnConverter.frmMain).GetMethod("ConvertFile", bf).Invoke(frm, new object[] { Path.Combine(sDir, "tag.lsd") });
+                Assert.Equal("converted to tag.lsdn, parts: 2", sRet);
+            }
+            ArrayList ar;
+            clsPageSetting ps;
+            Assert.Equal(0, Load(Path.Combine(sDir, "tag.lsdn"), null, out ar, out ps));
+            Assert.Equal(enPrinterType.Windows, ps.PrinterType);
+            Assert.Equal("DejaVu Sans", ((clsParts_Text)ar[0]).FontName);
+            Assert.True(((clsParts_Text)ar[0]).FontBold);
+            Assert.Equal("XS", ((clsParts_Text)ar[1]).FontName);   // no row for it: unchanged
         }
     }
 }

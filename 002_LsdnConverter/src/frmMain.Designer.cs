@@ -34,6 +34,8 @@ namespace LsdnConverter
             this.btnEdit = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.cmbPaper = new System.Windows.Forms.ComboBox();
+            this.btnConvert = new System.Windows.Forms.Button();
+            this.lstResult = new System.Windows.Forms.ListBox();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -94,14 +96,34 @@ namespace LsdnConverter
             this.cmbPaper.Size = new System.Drawing.Size(270, 20);
             this.cmbPaper.TabIndex = 5;
             // 
+            // btnConvert
+            // 
+            this.btnConvert.Location = new System.Drawing.Point(372, 218);
+            this.btnConvert.Name = "btnConvert";
+            this.btnConvert.Size = new System.Drawing.Size(100, 28);
+            this.btnConvert.TabIndex = 6;
+            this.btnConvert.Text = "Convert...";
+            this.btnConvert.UseVisualStyleBackColor = true;
+            this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
+            // 
+            // lstResult
+            // 
+            this.lstResult.HorizontalScrollbar = true;
+            this.lstResult.Location = new System.Drawing.Point(12, 256);
+            this.lstResult.Name = "lstResult";
+            this.lstResult.Size = new System.Drawing.Size(460, 124);
+            this.lstResult.TabIndex = 7;
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 261);
+            this.ClientSize = new System.Drawing.Size(484, 392);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.cmbPaper);
+            this.Controls.Add(this.btnConvert);
+            this.Controls.Add(this.lstResult);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmMain";
@@ -121,5 +143,7 @@ namespace LsdnConverter
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cmbPaper;
+        private System.Windows.Forms.Button btnConvert;
+        private System.Windows.Forms.ListBox lstResult;
     }
 }
