@@ -454,7 +454,7 @@ namespace New_Studio
                                 // ports use the SL status check.
                                 if (classPageSetting.PortName.IndexOf("USB") > -1)
                                 {
-                                    iRes = IshidaStatusChk(0);
+                                    iRes = TeltavikStatusChk(0);
                                 }
                                 else
                                 {
@@ -512,7 +512,7 @@ namespace New_Studio
                     string sRemData = clsTools.TextToCtrl("@<US>");
                     iRtn = classPageSetting.SendCommand.SendText(sRemData);
                 }
-                iRes = IshidaStatusChk(0);
+                iRes = TeltavikStatusChk(0);
                 if (iRes < 0)
                 {
                     this.iPrintBtnFlg = 0;

@@ -491,7 +491,7 @@ namespace LsdServerN
                     regCmp.Close();
                 }
 
-                conErrOff = LabelStudio.PageSetting.SendCommand.GetPrinterStatus_Ishida(LabelStudio.PageSetting.PortName, LabelStudio.PageSetting.Printer_Win.SLUseHakuriChk);
+                conErrOff = LabelStudio.PageSetting.SendCommand.GetPrinterStatus_Teltavik(LabelStudio.PageSetting.PortName, LabelStudio.PageSetting.Printer_Win.SLUseHakuriChk);
                 if (conErrOff != 0)
                 {
                     return conErrOff;
@@ -725,7 +725,7 @@ namespace LsdServerN
                 {
                     sSta = New_Studio.clsTools.Left(
                              New_Studio.clsTools.Right(
-                             LabelStudio.PageSetting.SendCommand.GetPrinterData_IshidaStatus()
+                             LabelStudio.PageSetting.SendCommand.GetPrinterData_TeltavikStatus()
                                      , 5), 4);
                 }
                 iCnt++;
