@@ -27,6 +27,11 @@ namespace New_Studio
         private static ArrayList arSelectParts = new ArrayList();
         /// <summary>DURA (RCL) プリンタのフォント</summary>
         private static readonly string[] arDURAFont = { "OCR-B", "XS", "SS", "S", "M", "L", "B", "N1", "N2", "NO1", "NO2", "NO3", "NO4", "NO5", "NA1", "NA2" };
+        /// <summary>DURAフォントか</summary>
+        public static bool IsDURAFont(string sFontName)
+        {
+            return Array.IndexOf(arDURAFont, sFontName) >= 0;
+        }
         /// <summary>印刷ログ (clsOption.sSavePath の下、1行 "日時\tラベルファイル\tデータ")</summary>
         private const string LOG_FILE = "PrintLog.txt";
         /// <summary>最後に読んだCSV (キー: パス・区切り・更新日時)</summary>

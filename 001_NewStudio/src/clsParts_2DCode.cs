@@ -43,15 +43,15 @@ namespace New_Studio
             return this.PrintWin(classPrinter_Win);
         }
 
-        // コマンドプリンタの印刷はコマンドプリンタの課題で作る
+        // コマンドプリンタには作った画像をビットマップで送る
         int IPrint.PartsPrint(clsPrinter_Com_I classPrinter_Com_Ishida)
         {
-            return 0;
+            return this.PrintComImage(classPrinter_Com_Ishida);
         }
 
         int IPrint.PartsPrint(clsPrinter_Com_Rcl classPrinter_Com_Rcl)
         {
-            return 0;
+            return this.PrintComImage(classPrinter_Com_Rcl);
         }
         #endregion
 

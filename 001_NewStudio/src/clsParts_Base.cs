@@ -236,6 +236,60 @@ namespace New_Studio
         }
 
         // ***********************************************
+        // * 関数名    :  clsParts_Base.GetComImage
+        // * 機能概要  :  部品を iDpi のドットの白地の画像 (回転前) にする (コマンドプリンタにビットマップで送る)
+        // * パラメータ説明
+        // *   iDpi    [I] : 解像度
+        // *   iMin    [I] : 幅・高さの最小のドット数
+        // *   iRet    [O] : 0:正常 それ以外:画像を作れない (MakePicture の返り値)
+        // * 返り値説明：PNG のデータ (作れない時は null)
+        // ***********************************************
+        protected byte[] GetComImage(int iDpi, int iMin, out int iRet)
+        {
+            iRet = this.MakePicture(iDpi);
+            if (iRet != 0)
+                return null;
+            Size sz = clsTools.GetChgDPIPix_S(this.PartsSize, iDpi);
+            using (Bitmap bmp = new Bitmap(Math.Max(sz.Width, iMin), Math.Max(sz.Height, iMin)))
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                bmp.SetResolution(iDpi, iDpi);
+                g.Clear(Color.White);
+                // DrawParts が位置・回転に動かすので、その逆を先に掛けて (0,0) に回転せずに描く
+                SetPrintRotateMove(g, this.PrintPoint, this.PartsSize, this.PrintRotate, iDpi);
+                using (Matrix mx = g.Transform)
+                {
+                    mx.Invert();
+                    g.Transform = mx;
+                }
+                this.DrawParts(g, iDpi);
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>部品をビットマップにして RCL のロゴで送る</summary>
+        protected int PrintComImage(clsPrinter_Com_Rcl cRcl, int iMin = 1)
+        {
+            int iRet;
+            byte[] byImage = GetComImage(clsPrinter_Com_Rcl.RCL_DPI, iMin, out iRet);
+            if (byImage != null)
+                clsPrinter_Com_Rcl.MakeImageCommand(cRcl, byImage, this.PrintPoint, this.PartsSize, this.PrintRotate, "", true, this.PartsType.ToString());
+            return iRet;
+        }
+
+        /// <summary>部品をビットマップにして SL / SI の BMP で送る</summary>
+        protected int PrintComImage(clsPrinter_Com_I cIshida, int iMin = 1)
+        {
+            int iRet;
+            byte[] byImage = GetComImage(cIshida.PrinterDPI, iMin, out iRet);
+            if (byImage != null)
+                cIshida.MakeImageCommand(byImage, this.PrintPoint, this.PartsSize, this.PrintRotate);
+            return iRet;
+        }
+
+        // ***********************************************
         // * 関数名    :  clsParts_Base.SetPicture
         // * 機能概要  :  モジュールの並びを iModX×iModY ドットの画像にして PartsImage にする
         // ***********************************************

@@ -36,15 +36,21 @@ namespace New_Studio
             return this.PrintWin(classPrinter_Win);
         }
 
-        // コマンドプリンタの印刷はコマンドプリンタの課題で作る
+        // コマンドプリンタにはビットマップで送る (幅・高さ 0 の線も線の太さの画像にする)
         int IPrint.PartsPrint(clsPrinter_Com_I classPrinter_Com_Ishida)
         {
-            return 0;
+            return this.PrintComImage(classPrinter_Com_Ishida, GetPenDot(classPrinter_Com_Ishida.PrinterDPI));
         }
 
         int IPrint.PartsPrint(clsPrinter_Com_Rcl classPrinter_Com_Rcl)
         {
-            return 0;
+            return this.PrintComImage(classPrinter_Com_Rcl, GetPenDot(clsPrinter_Com_Rcl.RCL_DPI));
+        }
+
+        /// <summary>線の太さ (iDpi のドット)</summary>
+        private int GetPenDot(int iDpi)
+        {
+            return (int)Math.Ceiling(Math.Max(this.LineWidth / clsTools.fDispDpi * iDpi, 1f));
         }
         #endregion
 

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Text;
 
 namespace New_Studio
 {
@@ -48,14 +50,50 @@ namespace New_Studio
             return this.PrintWin(classPrinter_Win);
         }
 
-        // コマンドプリンタの印刷はコマンドプリンタの課題で作る
+        // SL / SI にはプリンタのフォントが無いので文字をビットマップにする
         int IPrint.PartsPrint(clsPrinter_Com_I classPrinter_Com_Ishida)
         {
-            return 0;
+            this.MakeTextImage(classPrinter_Com_Ishida.PrinterDPI);
+            return this.PrintComImage(classPrinter_Com_Ishida);
         }
 
+        // ***********************************************
+        // * 関数名    :  clsParts_Text.PartsPrint
+        // * 機能概要  :  RCL印刷用印刷処理。DURAフォントと外字フォントはプリンタの文字 (外字は先にフォントを送る)、
+        // *              TrueType はビットマップ
+        // ***********************************************
         int IPrint.PartsPrint(clsPrinter_Com_Rcl classPrinter_Com_Rcl)
         {
+            bool bGaiji = clsTorvevexFont.SerchTorvevexFont(this.FontName);
+            if (!bGaiji && !clsPartsListFunc.IsDURAFont(this.FontName))
+            {
+                this.MakeTextImage(clsPrinter_Com_Rcl.RCL_DPI);
+                return this.PrintComImage(classPrinter_Com_Rcl);
+            }
+            StringBuilder sb = new StringBuilder();
+            if (classPrinter_Com_Rcl.Func_ComComment)
+            {
+                sb.Append("# Parts Text #;\r\n");
+            }
+            string sFont = "\"" + this.FontName + "\"";
+            if (bGaiji)
+            {
+                // 外字フォントを送り、番号で選ぶ
+                sb.Append(clsTorvevexFont.ChgDURAFontToPri(this.FontName));
+                sFont = clsTorvevexFont.GetFontNo(this.FontName).ToString();
+            }
+            Point pt = clsPrinter_Com_Rcl.ChgPoint(this.PrintPoint);
+            float fWidth = (this.UseFontSize_X && this.FontSize_X > 0) ? this.FontSize_X : this.FontSize;
+            sb.Append("  HBR;" + pt.X + ";VBR;" + pt.Y + ";\r\n");
+            sb.Append("  FNTF;" + sFont + ";" + this.FontSize.ToString(CultureInfo.InvariantCulture) + ";" + fWidth.ToString(CultureInfo.InvariantCulture) + ";" + this.PrintRotate + ";\r\n");
+            // 行ごとに "行"、" は "" にする
+            sb.Append("  XSTR;");
+            foreach (string sLine in (this.PrintData ?? "").Replace("\r\n", "\n").Split('\n'))
+            {
+                sb.Append("\"" + sLine.Replace("\"", "\"\"") + "\";");
+            }
+            sb.Append("\r\n");
+            classPrinter_Com_Rcl.CommandText = classPrinter_Com_Rcl.CommandText + sb + "\r\n";
             return 0;
         }
         #endregion
