@@ -92,7 +92,7 @@ namespace Tests
             // With the memory card the label is one block: no break after a logo.
             rcl.UseMemCard = true;
             rcl.MakeLabelCommand(Label(), page, 1);
-            Assert.Equal(1, Regex.Matches(rcl.CommandText, "BRK;").Count);
+            Assert.Single(Regex.Matches(rcl.CommandText, "BRK;"));
             // A part whose data cannot be printed stops the label with its error.
             Assert.Equal(-2, rcl.MakeLabelCommand(new ArrayList { new clsParts_Barcode { PartsSize = new SizeF(50, 20) } }, page, 1));
         }
