@@ -1,11 +1,16 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Text.RegularExpressions;
 
 namespace New_Studio
 {
     /// <summary>
     /// クラス名    : clsPrinter_Win
     /// クラス概要  : Windowsプリンタの設定 (ページ設定が保持する)
-    /// 注意事項    : 印刷処理は印刷の課題で追加する
+    /// 注意事項    : プリンタの問い合わせ (static) は System.Drawing.Printing と印刷キュー (CUPS の lpoptions/lpstat/cancel) に聞く
     /// </summary>
     internal class clsPrinter_Win
     {
@@ -188,5 +193,139 @@ namespace New_Studio
         /// <summary>印刷中の描画先</summary>
         private Graphics gWinPrinter;
         public Graphics WinPrinter { get { return this.gWinPrinter; } set { this.gWinPrinter = value; } }
+
+        #region プリンタの問い合わせ
+        // ***********************************************
+        // * 関数名    :  clsPrinter_Win.GetPrinterInf
+        // * 機能概要  :  プリンタのドライバ名 (機種名)、ポート、解像度、待ちジョブ数、オフライン、ネットワーク
+        // * 返り値説明：プリンタ情報 (キューでない名前は空の情報)
+        // ***********************************************
+        public static clsRetPrinterData GetPrinterInf(string sPrinterName)
+        {
+            clsRetPrinterData cRet = new clsRetPrinterData();
+            string sOpt = QueueCmd("lpoptions", "-p \"" + sPrinterName + "\"");
+            if (sOpt == "")
+                return cRet;
+            Hashtable htOpt = new Hashtable();
+            foreach (Match m in Regex.Matches(sOpt, @"(\S+?)=('[^']*'|\S*)"))
+                htOpt[m.Groups[1].Value] = m.Groups[2].Value.Trim('\'');
+            cRet.DriverName = (string)htOpt["printer-make-and-model"] ?? "";
+            cRet.PortName = (string)htOpt["device-uri"] ?? "";
+            // 5:停止中
+            cRet.Offline = (string)htOpt["printer-state"] == "5" || (string)htOpt["printer-is-accepting-jobs"] == "false";
+            cRet.NetWork = sPrinterName.StartsWith(@"\\") || Regex.IsMatch(cRet.PortName, "^(ipps?|https?|socket|lpd|smb|dnssd)://");
+            cRet.JobCnt = QueueCmd("lpstat", "-o \"" + sPrinterName + "\"").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+            // 解像度はキューの既定値 (Mono は2回目から PrinterResolution を正しく返さない)
+            Match mDpi = Regex.Match(QueueCmd("lpoptions", "-p \"" + sPrinterName + "\" -l"), @"^Resolution/.*\*(\d+)", RegexOptions.Multiline);
+            PrinterSettings pSet = mDpi.Success ? null : GetSettings(sPrinterName);
+            if (mDpi.Success)
+                cRet.Dpi = int.Parse(mDpi.Groups[1].Value);
+            else if (pSet != null)
+                cRet.Dpi = pSet.DefaultPageSettings.PrinterResolution.X;
+            return cRet;
+        }
+
+        /// <summary>プリンタの待ちジョブを全て消す</summary>
+        public static void DeleteJob(string sPrinterName)
+        {
+            QueueCmd("cancel", "-a \"" + sPrinterName + "\"");
+        }
+
+        /// <summary>プリンタの用紙 (LsdnConverter.clsRetPaperData) を arPaper に入れる</summary>
+        public static void GetDefPrinterInf(string sPrinterName, ArrayList arPaper)
+        {
+            LsdnConverter.clsFunc.GetDefPrinterInf(sPrinterName, arPaper);
+        }
+
+        // ***********************************************
+        // * 関数名    :  clsPrinter_Win.GetPaperSizeReal
+        // * 機能概要  :  用紙番号 iPaperNo の印刷できる範囲の大きさ (mm)。無い用紙は 0
+        // ***********************************************
+        public static SizeF GetPaperSizeReal(string sPrinterName, int iPaperNo)
+        {
+            PrinterSettings pSet = GetSettings(sPrinterName);
+            if (pSet == null)
+                return SizeF.Empty;
+            for (int i = 0; i < pSet.PaperSizes.Count; i++)
+            {
+                // 用紙番号は GetDefPrinterInf と同じ (番号の無い用紙は 256 + 順番)
+                PaperSize paper = pSet.PaperSizes[i];
+                if ((paper.RawKind != 0 ? paper.RawKind : 256 + i) != iPaperNo)
+                    continue;
+                pSet.DefaultPageSettings.PaperSize = paper;
+                SizeF szArea = pSet.DefaultPageSettings.PrintableArea.Size;
+                // 印刷範囲を返さないドライバは用紙全体
+                if (szArea.Width <= 0 || szArea.Height <= 0)
+                    szArea = new SizeF(paper.Width, paper.Height);
+                return new SizeF(szArea.Width * 0.254f, szArea.Height * 0.254f);
+            }
+            return SizeF.Empty;
+        }
+
+        // ***********************************************
+        // * 関数名    :  clsPrinter_Win.PrinterDriverChk
+        // * 機能概要  :  ドライバ名に sDriverName を含むプリンタが全て使えるか
+        // * パラメータ説明
+        // *   sErrDriver [O] : 使えないドライバ名
+        // ***********************************************
+        public static bool PrinterDriverChk(string sDriverName, ref string sErrDriver)
+        {
+            foreach (string sPrinter in PrinterSettings.InstalledPrinters)
+            {
+                string sDriver = GetPrinterInf(sPrinter).DriverName;
+                if (sDriver.IndexOf(sDriverName) > -1 && GetSettings(sPrinter) == null)
+                {
+                    sErrDriver = sDriver;
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>印刷中なら印刷を止める (プリンタのアプリケーション制御の印刷モードを解除する)</summary>
+        public static void DelSFAppMode()
+        {
+            if (clsPrintMain.bNowPrintingFlg)
+                clsPrintMain.bPrintStopFlg = true;
+        }
+
+        /// <summary>プリンタの設定 (無いプリンタは null。Mono は無い名前で例外を出す)</summary>
+        internal static PrinterSettings GetSettings(string sPrinterName)
+        {
+            PrinterSettings pSet = new PrinterSettings();
+            try
+            {
+                pSet.PrinterName = sPrinterName;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+            return pSet.IsValid ? pSet : null;
+        }
+
+        /// <summary>印刷キューのコマンドの出力 (失敗・コマンドが無い時は "")</summary>
+        private static string QueueCmd(string sCmd, string sArgs)
+        {
+            try
+            {
+                ProcessStartInfo psi = new ProcessStartInfo(sCmd, sArgs);
+                psi.UseShellExecute = false;
+                psi.RedirectStandardOutput = true;
+                psi.RedirectStandardError = true;
+                psi.CreateNoWindow = true;
+                using (Process p = Process.Start(psi))
+                {
+                    string sOut = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    return p.ExitCode == 0 ? sOut : "";
+                }
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+        #endregion
     }
 }

@@ -495,7 +495,7 @@ namespace New_Studio
 				cmbPaperNo.Items.Clear();
 				cmbPaperSize.Items.Clear();
 
-                foreach (clsRetPaperData paperStat in slist)
+                foreach (LsdnConverter.clsRetPaperData paperStat in slist)
 			    {
                     cmbPaperName.Items.Add(paperStat.PaperName);
 					cmbPaperNo.Items.Add(paperStat.PaperNo);

@@ -26,7 +26,8 @@ namespace LsdnConverter {
                 PaperSize paper = papers[i];
                 switch (fwCapability) {
                     case 2:
-                        Marshal.WriteInt16(pOutput, i * 2, (short)paper.RawKind);
+                        // Mono gives the PPD's own sizes no number (0): numbered from 256 (the user size) up, as Windows numbers driver papers
+                        Marshal.WriteInt16(pOutput, i * 2, (short)(paper.RawKind != 0 ? paper.RawKind : 256 + i));
                         break;
                     case 16:
                         byte[] byName = new byte[64];
