@@ -1,4 +1,3 @@
-using Infragistics.Win.UltraWinEditors;
 using System;
 using System.IO;
 using System.Windows.Forms;
