@@ -3,6 +3,10 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 using New_Studio;
 using Xunit;
@@ -10,7 +14,7 @@ using ZXing;
 
 namespace Tests
 {
-    /// <summary>Command printers: the RCL and SL/SI command text of each part type, the RCL function command.</summary>
+    /// <summary>Command printers: the RCL and SL/SI command text of each part type, the RCL function command, printing through clsPrintMain.</summary>
     public class CommandTests
     {
         const string ESC = "\u001b";
@@ -164,6 +168,87 @@ namespace Tests
             Assert.Equal("", rcl.CommandText_Func);
             Assert.Equal(0, rcl.ChkUseLabeler());
             Assert.Equal("", rcl.GetPriModeName());
+        }
+
+        // A label with a numbered DURA-font text "A-0001" and a box, for the RCL printer on LAN 127.0.0.1
+        static ArrayList Numbered(out clsPageSetting ps)
+        {
+            ps = new clsPageSetting(false) { PrinterType = enPrinterType.RCL, LblWidth = 192, LblHeight = 96 };
+            ps.SendCommand.SendType = clsSendCommand.UsrPort.Lan;
+            ps.SendCommand.IPAdress = "127.0.0.1";
+            clsParts_Text num = new clsParts_Text { FontName = "M", DefaultData = "A-0001", Numbering = true };
+            num.NumList.Add(new clsNumbering { StartFig = 3 });
+            return new ArrayList { num, new clsParts_Box { PrintPoint = P(10, 10), PartsSize = new SizeF(20, 20), LineWidth = 1 } };
+        }
+
+        [Fact]
+        public void SaveComFile_WritesEachLabelsCommand_OrOneForLabelsThatDoNotChange()
+        {
+            clsPageSetting ps;
+            ArrayList ar = Numbered(out ps);
+            string sPath = Path.GetTempFileName();
+            // Numbered: a block per label (header, each part, one copy), shifted by the start offset; the numbering stays.
+            new clsPrintMain(ar, ps, 0, 2, 48, 0) { iOLEPrintFlg = 1 }.SaveComFile(sPath, 0);
+            string s = File.ReadAllText(sPath);
+            string[] arLbl = s.Split(new[] { "QTY;1;\r\nBRK;\\\r\n" }, StringSplitOptions.None);
+            Assert.Equal(3, arLbl.Length);
+            Assert.Equal("", arLbl[2]);
+            Assert.StartsWith("LBL;400;200;260;\r\n  HBR;100;VBR;0;\r\n  FNTF;\"M\";", arLbl[0]);
+            Assert.Contains("XSTR;\"A-0001\";", arLbl[0]);
+            Assert.Contains("XSTR;\"A-0002\";", arLbl[1]);
+            Assert.Contains("  HBR;121;VBR;21;\r\n  LOGF;\"IMG1\";", arLbl[1]);
+            Assert.Equal("A-0001", ((clsParts_Base)ar[0]).DefaultData);
+            // Nothing changes per label: one block for all; counted in pages, each page's 2 labels.
+            ar.RemoveAt(0);
+            ps.LblCnt_X = 2;
+            new clsPrintMain(ar, ps, 0, 3, 0, 0) { iOLEPrintFlg = 1 }.SaveComFile(sPath, 0);
+            Assert.Single(Regex.Matches(File.ReadAllText(sPath), "QTY;"));
+            Assert.EndsWith("QTY;6;\r\nBRK;\\\r\n", File.ReadAllText(sPath));
+            // SL/SI: the file holds the hex graphic, not the Base64 BMP sent to a printer.
+            ps.PrinterType = enPrinterType.Com_Ishida;
+            new clsPrintMain(ar, ps, 1, 3, 0, 0) { iOLEPrintFlg = 1 }.SaveComFile(sPath, 0);
+            s = File.ReadAllText(sPath);
+            Assert.StartsWith(ESC + "A\r\n", s);
+            Assert.Contains(ESC + "GH", s);
+            Assert.DoesNotContain("BMPCHG", s);
+            Assert.EndsWith(ESC + "Q3" + ESC + "Z\r\n", s);
+            Assert.False(ps.Printer_Com_Ishida.MakeCommandFlg);
+            File.Delete(sPath);
+        }
+
+        [Fact]
+        public void PrintStart_SendsEachLabel_AndAdvancesNumbering_OrGivesNotConnected()
+        {
+            clsPageSetting ps;
+            ArrayList ar = Numbered(out ps);
+            // Nothing listening on 9100: "not connected", nothing counted as printed.
+            clsPrintMain cMain = new clsPrintMain(ar, ps, 0, 2, 0, 0) { iOLEPrintFlg = 1 };
+            cMain.PrintStart();
+            Assert.Equal(-10, cMain.iRetError);
+            Assert.Equal("A-0001", ((clsParts_Base)ar[0]).DefaultData);
+            // A printer: both labels are sent, the next print starts at A-0003.
+            TcpListener tl = new TcpListener(IPAddress.Loopback, clsSendCommand.LAN_PORT_NO);
+            tl.Start();
+            Task<string> tGot = Task.Run(() =>
+            {
+                using (TcpClient tc = tl.AcceptTcpClient())
+                using (StreamReader sr = new StreamReader(tc.GetStream(), Encoding.ASCII))
+                    return sr.ReadToEnd();
+            });
+            try
+            {
+                cMain = new clsPrintMain(ar, ps, 0, 2, 0, 0) { iOLEPrintFlg = 1 };
+                cMain.PrintStart();
+                Assert.True(tGot.Wait(5000));
+            }
+            finally
+            {
+                tl.Stop();
+            }
+            Assert.Equal(0, cMain.iRetError);
+            Assert.Equal(2, Regex.Matches(tGot.Result, "QTY;1;").Count);
+            Assert.Contains("\"A-0002\"", tGot.Result);
+            Assert.Equal("A-0003", ((clsParts_Base)ar[0]).DefaultData);
         }
     }
 }

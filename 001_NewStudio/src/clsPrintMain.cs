@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace New_Studio
@@ -15,8 +16,9 @@ namespace New_Studio
     ///               ラベル毎に PrinterDPI の画像に部品 (PrintData) を描いて置き、反転 (Reversal) はラベルを180度回す。
     ///               枚数は iRepMode 0:ページ数 (1ページが1枚分のデータ) 1:ラベル数。
     ///               印刷が終わると連番部品の DefaultData は次の開始番号になる。
-    ///               iRetError 0:正常 -10:プリンタが無い -11:印刷できなかった。
-    ///               コマンドプリンタの印刷はコマンドプリンタの課題で作る
+    ///               コマンドプリンタ (RCL, SL/SI) はラベル毎 (1枚ずつ変わる部品が無ければリストの枚数をまとめて) に
+    ///               コマンドを作って SendCommand で送る。部品の位置は開始位置のずれだけ動かす。
+    ///               iRetError 0:正常 -10:プリンタが無い・繋がらない -11:印刷できなかった (コマンドが作れない・ファイルに書けない)。
     /// </summary>
     internal partial class clsPrintMain
     {
@@ -230,6 +232,11 @@ namespace New_Studio
             bPrintStopFlg = false;
             try
             {
+                if (cPageSetting.PrinterType != enPrinterType.Windows)
+                {
+                    SendRun(bCommit);
+                    return;
+                }
                 PrintDocument doc = MakeDocument();
                 if (doc == null)
                 {
@@ -279,6 +286,134 @@ namespace New_Studio
             bool bMore = DrawPage(e.Graphics, 100f / clsTools.fDispDpi);
             ShowPriCnt(++this.iPageNo);
             e.HasMorePages = bMore && !(this.bPrintFlg && bPrintStopFlg);
+        }
+        #endregion
+
+        #region コマンドプリンタ
+        /// <summary>コマンドの文字コード (送信と同じ)</summary>
+        private static readonly Encoding encCommand = Encoding.GetEncoding(932);
+
+        /// <summary>コマンドを送って、送った分の連番を進める (bCommit の時)</summary>
+        private void SendRun(bool bCommit)
+        {
+            this.bCommitFlg = bCommit;
+            int iCnt = 0;
+            foreach (int i in this.arJobCnt)
+                iCnt += Math.Max(i, 0);
+            ShowBarMax(iCnt);
+            int iRet = MakeAllCommand(delegate (string sCommand)
+            {
+                if (bPrintStopFlg)
+                    return false;
+                if (cPageSetting.SendCommand.SendText(sCommand) < 0)
+                {
+                    SetError(-10, 38);
+                    return false;
+                }
+                return true;
+            });
+            cPageSetting.SendCommand.LANClose();
+            if (iRet < 0)
+                SetError(-11, 46);
+            if (bCommit)
+                SetNextNumber();
+        }
+
+        // ***********************************************
+        // * 関数名    :  clsPrintMain.SaveComFile
+        // * 機能概要  :  印刷 (PrintStart) で送るコマンドをファイルに書く。プリンタは要らない、連番は進めない
+        // *              (SL/SI の画像はファイル用の16進のコマンド)
+        // * パラメータ説明
+        // *   sPath  [I] : ファイル
+        // *   iMode  [I] : 0 (呼び出し元は 0 だけ)
+        // ***********************************************
+        public void SaveComFile(string sPath, int iMode)
+        {
+            SetJob(this.arPartsList, this.iPrintCnt);
+            this.bCommitFlg = false;
+            bool bMakeFlg = cPageSetting.Printer_Com_Ishida.MakeCommandFlg;
+            cPageSetting.Printer_Com_Ishida.MakeCommandFlg = true;
+            try
+            {
+                StringBuilder sb = new StringBuilder();
+                if (MakeAllCommand(delegate (string sCommand) { sb.Append(sCommand); return true; }) < 0)
+                    SetError(-11, 46);
+                else
+                    File.WriteAllText(sPath, sb.ToString(), encCommand);
+            }
+            catch (Exception)
+            {
+                SetError(-11, 48);
+            }
+            finally
+            {
+                cPageSetting.Printer_Com_Ishida.MakeCommandFlg = bMakeFlg;
+            }
+        }
+
+        // ***********************************************
+        // * 関数名    :  clsPrintMain.MakeAllCommand
+        // * 機能概要  :  全リストの全枚のコマンドを作って順に fOut に渡す。1枚ずつ変わる部品 (連番、データベース、
+        // *              データのある画像) が無いリストは残りの枚数を1つのコマンドにする。
+        // *              ページ数の時は1枚分のデータをページのラベル数だけ印刷する
+        // * パラメータ説明
+        // *   fOut  [I] : コマンドを送る・書く (false:止める)
+        // * 返り値説明：0:正常 (止めた時も) -1:コマンドが作れない
+        // ***********************************************
+        private int MakeAllCommand(Func<string, bool> fOut)
+        {
+            int iLblCnt = this.iRepMode == 1 ? 1 : GetLabelCnt();
+            BeginRun();
+            while (this.iJobNo < this.arJobList.Count)
+            {
+                ArrayList arParts = this.arJobList[this.iJobNo];
+                SetCopyData(arParts, this.iCopyNo);
+                int iCnt = 1;
+                if (clsPartsListFunc.ChkSoftNumUse(arParts) == 0 && !clsPartsListFunc.ChkDatabaseUpdate(arParts))
+                    iCnt = this.arJobCnt[this.iJobNo] - this.iCopyNo;
+                string sCommand = MakeCommand(arParts, iCnt * iLblCnt);
+                if (sCommand == null)
+                    return -1;
+                if (!fOut(sCommand))
+                    return 0;
+                for (int i = 0; i < iCnt; i++)
+                {
+                    for (int j = 0; j < iLblCnt && this.bCommitFlg && clsOption.bUsePrintLog; j++)
+                        clsPartsListFunc.AddPrintLog(arParts, cPageSetting);
+                    NextCopy();
+                }
+                this.iPageNo += iCnt;
+                ShowPriCnt(this.iPageNo);
+            }
+            return 0;
+        }
+
+        /// <summary>1枚のラベル (iCopies 枚) の RCL (RCL 以外は SL/SI) のコマンド。部品の位置は開始位置のずれだけ動かす。作れなければ null</summary>
+        private string MakeCommand(ArrayList arParts, int iCopies)
+        {
+            PointF[] arPoint = new PointF[arParts.Count];
+            for (int i = 0; i < arParts.Count; i++)
+            {
+                clsParts_Base cParts = (clsParts_Base)arParts[i];
+                arPoint[i] = cParts.PrintPoint;
+                cParts.PrintPoint = new PointF(arPoint[i].X + this.fStartX, arPoint[i].Y + this.fStartY);
+            }
+            try
+            {
+                if (cPageSetting.PrinterType == enPrinterType.RCL)
+                {
+                    clsPrinter_Com_Rcl cRcl = cPageSetting.Printer_Com_Rcl;
+                    return cRcl.MakeLabelCommand(arParts, cPageSetting, iCopies) < 0 ? null : cRcl.CommandText;
+                }
+                clsPrinter_Com_I cIshida = cPageSetting.Printer_Com_Ishida;
+                cIshida.PrinterDPI = cPageSetting.PrinterDPI;
+                return cIshida.MakeLabelCommand(arParts, iCopies) < 0 ? null : cIshida.CommandText;
+            }
+            finally
+            {
+                for (int i = 0; i < arParts.Count; i++)
+                    ((clsParts_Base)arParts[i]).PrintPoint = arPoint[i];
+            }
         }
         #endregion
 
