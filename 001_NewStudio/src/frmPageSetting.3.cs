@@ -776,6 +776,7 @@ namespace New_Studio
                         {
                             if (this.lstPrinter.Items[iCnt].Text == sSelectName)
                             {
+                                this.lstPrinter.Items[0].Selected = false;
                                 this.lstPrinter.Items[iCnt].Selected = true;
                                 this.lstPrinter.Items[iCnt].EnsureVisible();
                                 flag2 = true;

@@ -79,6 +79,9 @@ namespace New_Studio
 				SetPrinterView((int)this.classMyPage.SelectPriType, this.classMyPage.PrinterName);
 			}
 
+			//ページ・プリンタ設定画面では一覧のタブが隠れて選択イベントが来ないので、一覧を作って選択行を反映する
+			if (iPageFlg != 0) { IntPtr hList = lstPrinter.Handle; }
+
 			//COMポートコンボに登録
 			string sComPort = clsSendCommand.GetComPort();
 			string[] sTmp = sComPort.Split(',');
@@ -628,6 +631,9 @@ namespace New_Studio
 				}
 			} catch {
 			}
+
+			//ページ設定画面は用紙一覧をここで作る (プリンタ選択からはタブの切り替えで作る)
+			if (iPageFlg == 1) PutComboPaperSize(sNowPaperName, iNowPaperNo);
 
 			//初期化終了をセット
 			bPreviewStart = true;
