@@ -180,6 +180,9 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 TabPage pageSelected = base.SelectedTab;
                 this.bSyncing = true;
+                // 外すページにフォームのアクティブなコントロールがあると、Mono は空のタブ列へ移そうとして落ちる
+                Form frm = FindForm();
+                if (frm != null && this.Contains(frm.ActiveControl)) frm.ActiveControl = this;
                 this.TabPages.Clear();
                 this.TabPages.AddRange(arPages.ToArray());
                 if (pageSelected != null && arPages.Contains(pageSelected)) base.SelectedTab = pageSelected;
@@ -199,6 +202,13 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             base.OnSelectedIndexChanged(e);
             if (!this.bSyncing) RaiseSelectedTabChanged();
+        }
+
+        // 作成前に SelectedIndex で選んだタブ (Mono は通知しない) を今のタブとする
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            this.tabLastSelected = this.SelectedTab;
         }
 
         private void RaiseSelectedTabChanged()

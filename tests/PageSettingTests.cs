@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabControl;
+using New_Studio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The printer and page dialog driven through its handlers on the test's display: what OK writes for a Windows
+    /// queue (the PDF queue, stubs/spooler/setup-pdf-queue.sh) and a command row, OK as "next tab", the pitch check.
+    /// </summary>
+    public class PageSettingTests
+    {
+        static float MM(float f) { return clsTools.MPComv_ScrF(f); }
+
+        static T Ctl<T>(frmPageSetting f, string sName)
+        {
+            return (T)typeof(frmPageSetting).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        // Clicks OK; each message box it shows is answered with OK. Returns the number of message boxes.
+        static int Ok(frmPageSetting f)
+        {
+            int iCnt = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form fm in Application.OpenForms)
+                    if (fm != f && fm.Modal) { iCnt++; fm.DialogResult = DialogResult.OK; break; }
+            };
+            t.Start();
+            typeof(frmPageSetting).GetMethod("cmdOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            t.Dispose();
+            return iCnt;
+        }
+
+        static frmPageSetting Open(clsPageSetting ps, int iPage)
+        {
+            clsTools.fDispDpi = 96f;
+            clsOption.sSavePath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ps_" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+            frmPageSetting f = new frmPageSetting(ps, iPage);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static int Tab(frmPageSetting f)
+        {
+            return Ctl<UltraTabControl>(f, "utabPage").SelectedTab.Index;
+        }
+
+        [Fact]
+        public void WindowsQueue_OkGoesToThePageTab_ThenWritesPrinterPaperAndLayout()
+        {
+            clsPageSetting ps = new clsPageSetting(false);
+            using (frmPageSetting f = Open(ps, 0))
+            {
+                Assert.Equal("PDF", Ctl<ListView>(f, "lstPrinter").SelectedItems[0].Text);
+                Ok(f);
+                Assert.Equal(1, Tab(f));
+                ComboBox cmbPaper = Ctl<ComboBox>(f, "cmbPaperName");
+                cmbPaper.SelectedIndex = cmbPaper.Items.IndexOf("A4");
+                Ctl<NumericUpDown>(f, "numLblWidth").Value = 50;
+                Ctl<NumericUpDown>(f, "numLblHeight").Value = 30;
+                Ctl<NumericUpDown>(f, "numLblCntLength").Value = 3;
+                Ctl<NumericUpDown>(f, "numLblCntSide").Value = 2;
+                Ctl<NumericUpDown>(f, "numPosiSpaceTB").Value = 5;
+                Ctl<NumericUpDown>(f, "numPosiSpaceLR").Value = 4;
+                // Nothing reaches the page setting before OK
+                Assert.Equal("", ps.PrinterName);
+                Assert.Equal(1, ps.LblCnt_X);
+
+                Assert.Equal(0, Ok(f));
+                Assert.Equal(enPrinterType.Windows, ps.PrinterType);
+                Assert.Equal(enSelectPriType.EVRINIXWin, ps.SelectPriType);
+                Assert.Equal("PDF", ps.PrinterName);
+                Assert.Equal("A4", ps.Printer_Win.PaperName);
+                Assert.Equal(MM(50), ps.LblWidth, 3);
+                Assert.Equal(MM(30), ps.LblHeight, 3);
+                Assert.Equal(2, ps.LblCnt_X);
+                Assert.Equal(3, ps.LblCnt_Y);
+                Assert.Equal(MM(5), ps.PosiSpace_TB, 3);
+                Assert.Equal(MM(4), ps.PosiSpace_LR, 3);
+            }
+            // The page setting page lists the stored printer's papers
+            using (frmPageSetting f = Open(ps, 1))
+                Assert.Equal("A4", Ctl<ComboBox>(f, "cmbPaperName").Text);
+        }
+
+        [Fact]
+        public void CommandRow_OkPassesItsTabs_AndKeepsTheStoredRowOnEveryPage()
+        {
+            clsPageSetting ps = new clsPageSetting(false) { SelectPriType = enSelectPriType.Command, PrinterType = enPrinterType.RCL, PrinterName = "DURA-SR" };
+            clsSendCommand slot = (clsSendCommand)ps.SendSettingsList[3];
+            slot.SendType = clsSendCommand.UsrPort.Lan;
+            slot.IPAdress = "127.0.0.1";
+            using (frmPageSetting f = Open(ps, 0))
+            {
+                // Printer -> Page -> printer settings -> RCL settings, then written
+                Ok(f);
+                Assert.Equal(1, Tab(f));
+                Ok(f);
+                Assert.Equal(2, Tab(f));
+                Ok(f);
+                Assert.Equal(4, Tab(f));
+                Assert.Equal(0, Ok(f));
+            }
+            Assert.Equal(enPrinterType.RCL, ps.PrinterType);
+            Assert.Equal(enRclPriType.DURA_SR, ps.Printer_Com_Rcl.RclPriType);
+            Assert.Equal(clsSendCommand.UsrPort.Lan, ps.SendCommand.SendType);
+            Assert.Equal("127.0.0.1", ps.SendCommand.IPAdress);
+
+            // The printer settings page (its printer list hidden) keeps the row too
+            for (int iPage = 1; iPage <= 2; iPage++)
+            {
+                using (frmPageSetting f = Open(ps, iPage))
+                {
+                    Ok(f);
+                    if (iPage == 2)
+                        Ok(f);
+                }
+                Assert.Equal(enPrinterType.RCL, ps.PrinterType);
+                Assert.Equal(enRclPriType.DURA_SR, ps.Printer_Com_Rcl.RclPriType);
+            }
+        }
+
+        [Fact]
+        public void Ok_RefusesAPitchShorterThanTheLabel_AndStaysOnThePageTab()
+        {
+            clsPageSetting ps = new clsPageSetting(false) { SelectPriType = enSelectPriType.Command, PrinterType = enPrinterType.Com_Ishida, PrinterName = "SL-400(Command)" };
+            float fPitch = ps.LblPitch;
+            using (frmPageSetting f = Open(ps, 0))
+            {
+                Ctl<CheckBox>(f, "chkSLPitch").Checked = true;
+                Ctl<UltraTabControl>(f, "utabPage").Tabs[2].Selected = true;
+                Ctl<NumericUpDown>(f, "numLblHeight").Value = 30;
+                Ctl<NumericUpDown>(f, "nudLabelPitch").Value = 20;
+
+                Assert.Equal(1, Ok(f));
+                Assert.Equal(1, Tab(f));
+                Assert.True(f.Visible);
+                Assert.Equal(fPitch, ps.LblPitch);
+
+                Ctl<NumericUpDown>(f, "nudLabelPitch").Value = 32;
+                Ok(f);
+                Ok(f);
+                Assert.False(f.Visible);
+            }
+            Assert.Equal(enPrinterType.Com_Ishida, ps.PrinterType);
+            Assert.Equal(MM(32), ps.LblPitch, 3);
+        }
+    }
+}
