@@ -331,6 +331,9 @@ namespace New_Studio
 
                 clsPartsListFunc.SetAllLinkData(arPartsPrint, classPageSetting, false);
                 SetTable(arPartsPrint);
+                // Undo and the change check read the data of this table, not of the empty one above.
+                SetDefData();
+                sFirstDataList = sDefDspList;
                 clsPartsListFunc.SetAllDBLine(arPartsPrint, 1);
             }
         }

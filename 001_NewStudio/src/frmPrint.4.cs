@@ -226,7 +226,7 @@ namespace New_Studio
 						}
 						if (iRet != -1) {
 							var clsRtwToLsd = new clsRtwToLsdClass();
-							iRet = clsRtwToLsd.Convert(ref sFileName, ref clsOption.RtwReadType, ref clsOption.RtwChgDotFontType,
+							iRet = clsRtwToLsd.Convert(ref sFileName, ref clsOption.iRtwReadType_Read, ref clsOption.RtwChgDotFontType,
 								ref clsOption.sRtwChgDotFontName1, ref clsOption.sRtwChgDotFontName2, ref clsOption.RtwChgGaijiFontType,
 								ref clsOption.sRtwChgGaijiFontName, ref clsOption.iConvertOption);
 
@@ -370,7 +370,12 @@ namespace New_Studio
 					dlg_Version.ShowDialog();
 					break;
 				case "h_Web":
-					System.Diagnostics.Process.Start("http://www.labelvendor.example/bc/");
+					// Where no program opens web pages (Mono without a handler), say so instead of ending.
+					try {
+						System.Diagnostics.Process.Start("http://www.labelvendor.example/bc/");
+					} catch (System.ComponentModel.Win32Exception ex) {
+						MyMsgBox(ex.Message, "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					}
 					break;
 				case "h_Help":
 					string sHelpPath;

@@ -773,6 +773,12 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
+        // 文字はグリッドが受ける(フォームのメニューのニーモニックにしない)
+        protected override bool IsInputChar(char charCode)
+        {
+            return true;
+        }
+
         // 文字キーで編集を始める(その文字が最初の入力になる)
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
