@@ -60,11 +60,9 @@ namespace LsdServerN
         /// </summary>
         public LabelStudio()
         {
-            // OpenSubKey returns null when the key is absent, so a machine without
-            // Software\LabelStudioN fails on the GetValue call below with NullReferenceException.
+            clsTools.SetInstallReg();
             RegistryKey keyLSdata = Registry.CurrentUser.OpenSubKey(@"Software\LabelStudioN");
 
-            clsTools.SetInstallReg();
             //インストールパスを取得
             clsOption.sInstallPath = (string)keyLSdata.GetValue("InstallPath", "");
             //設定ファイルの格納パスを取得
@@ -116,6 +114,7 @@ namespace LsdServerN
             // These statics are replaced by each new instance, so creating a second LabelStudio
             // drops the parts list and settings of the first.
             PartsList = new ArrayList();
+            bFileLoad = false;
             PageSetting = new clsPageSetting(false);
             AdminiData = new clsAdmini();
             classLsdForm = new clsLsdForm();
@@ -182,8 +181,7 @@ namespace LsdServerN
         /// <returns></returns>
         public string GetVersion()
         {
-            // Like the constructor, this throws if the registry key is missing; a key without
-            // "Ver" returns an empty string.
+            // A key without "Ver" returns an empty string.
             RegistryKey keyLSdata = Registry.CurrentUser.OpenSubKey(@"Software\LabelStudioN");
             //バージョンを取得
             string sVersion = (string)keyLSdata.GetValue("Ver", "");

@@ -425,9 +425,9 @@ namespace LsdServerN
                     else
                     {
                         // 64Bit対応
-                        New_Studio.clsTrAPI2 cTrAPI = new New_Studio.clsTrAPI2(LabelStudio.PageSetting.PrinterName);
-                        cTrAPI.SFStatusChk();
-                        while (cTrAPI.bGetStatus == false)
+                        New_Studio.clsTrAPI2 cTrAPI2 = new New_Studio.clsTrAPI2(LabelStudio.PageSetting.PrinterName);
+                        cTrAPI2.SFStatusChk();
+                        while (cTrAPI2.bGetStatus == false)
                         {
                             System.Windows.Forms.Application.DoEvents();
 
@@ -438,7 +438,7 @@ namespace LsdServerN
                             }
                             if (cRetPriData.Offline == true)
                             {
-                                cTrAPI.Dispose();
+                                cTrAPI2.Dispose();
                                 return -4;
                             }
                             iRet++;
@@ -446,9 +446,9 @@ namespace LsdServerN
 
                         System.Windows.Forms.Application.DoEvents();
 
-                        sts = cTrAPI.iSFRet;
-                        cTrAPI.ReleaseTric();
-                        cTrAPI.Dispose();
+                        sts = cTrAPI2.iSFRet;
+                        cTrAPI2.ReleaseTric();
+                        cTrAPI2.Dispose();
                     }
                 }
                 else
