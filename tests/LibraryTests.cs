@@ -164,6 +164,9 @@ namespace Tests
         public void Database_LinesOfTheLabelsFile_AndAFileForOnePart()
         {
             LabelStudio ls = Open();
+            Assert.Equal("R1", ls.lsdParts.GetPrintData("DB"));               // line 0 after FileName
+            Assert.Equal(0, ls.lsdForm.SetDBLine(1));
+            Assert.Equal("R2", ls.lsdParts.GetPrintData("DB"));
             Assert.Equal(0, ls.lsdForm.SetDBLine(2));                          // the last line
             Assert.Equal("R3", ls.lsdParts.GetPrintData("DB"));
             File.WriteAllText(Path.Combine(sDir, "other.csv"), "S1\r\n");

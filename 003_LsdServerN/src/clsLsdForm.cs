@@ -12,9 +12,6 @@ namespace LsdServerN
     /// </summary>
     public class clsLsdForm
     {
-        /// <summary>データベースの最後の行 (0始まり、CSVは行数から。印刷画面の nudDBLine.Maximum)</summary>
-        private int iDBLineMax = 9999;
-
         /// <summary>
         /// 帳票を開く (.lsdn, .lsd, .rtw)
         /// </summary>
@@ -31,7 +28,6 @@ namespace LsdServerN
             if (LabelStudio.AdminiData.UseDBFile)
             {
                 clsAdmini cAdmini = LabelStudio.AdminiData;
-                iDBLineMax = 9999;
                 if (Path.GetExtension(cAdmini.DBFilePath).ToLower() == ".csv")
                 {
                     if (!File.Exists(cAdmini.DBFilePath))
@@ -39,11 +35,9 @@ namespace LsdServerN
                         LabelStudio.bFileLoad = false;
                         return -1;
                     }
-                    iDBLineMax = clsTools.GetCSVLineCnt(cAdmini.DBFilePath, cAdmini.DBCsvKugiri) - (cAdmini.DBCsvHeader ? 2 : 1);
                 }
                 clsPartsListFunc.SetAllDBLine(LabelStudio.PartsList, 0);
                 clsPartsListFunc.SetAllLinkData(LabelStudio.PartsList, LabelStudio.PageSetting, false);
-                clsPartsListFunc.SetAllDBLine(LabelStudio.PartsList, 1);
             }
             LabelStudio.bFileLoad = true;
             return 0;
@@ -79,9 +73,8 @@ namespace LsdServerN
             if (!LabelStudio.bFileLoad)
                 return -1;
             clsPartsListFunc.SetAllDBLine(LabelStudio.PartsList, iLine);
+            // 印刷画面は表の行番号から印刷行を読み直すが、ここには表が無いので選んだ行のままにする
             clsPartsListFunc.SetAllLinkData(LabelStudio.PartsList, LabelStudio.PageSetting, false);
-            if (iLine + 1 <= iDBLineMax)
-                clsPartsListFunc.SetAllDBLine(LabelStudio.PartsList, iLine + 1);
             return 0;
         }
 
