@@ -4,9 +4,10 @@
 # Outside Pro mode the page dialog lists only queues whose driver name holds the maker's name
 # (frmPageSetting.TorvevexName), so the queue's driver (the cups-pdf PPD) is named so: it stands in
 # for the maker's Windows driver.
-if ! lpstat -r >/dev/null 2>&1; then
+# lpstat -r exits 0 either way, so its answer is read.
+if ! lpstat -r 2>/dev/null | grep -q "is running"; then
     mkdir -p /run/cups; cupsd
-    for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
+    for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 1; done
 fi
 PPD="${TMPDIR:-/tmp}/Torvevex-CUPS-PDF.ppd"
 sed 's/"Generic CUPS-PDF Printer/"Torvevex CUPS-PDF Printer/' /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > "$PPD"
