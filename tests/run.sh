@@ -5,6 +5,10 @@ cd "$(dirname "$0")/.." || exit 1
 dotnet build LabelStudio.sln -nologo -v q || exit 1
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+# Mono's file dialogs open in the last folder used, else the desktop, and stop on a message box when
+# neither exists (the tests' folders are deleted after each run): the tests get a desktop that does.
+mkdir -p tests/bin/Desktop
+export XDG_DESKTOP_DIR="$PWD/tests/bin/Desktop"
 rm -f tests/bin/results.xml
 if [ -n "$DISPLAY" ]; then
     mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml tests/bin/results.xml
