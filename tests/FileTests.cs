@@ -87,6 +87,28 @@ B</ListData></clsParts_Text>
         }
 
         [Fact]
+        public void Lsdn_SavedAfterCommandPrints_LoadsBackWithItsParts()
+        {
+            string sDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FileTests4")).FullName;
+            ArrayList ar, ar2;
+            clsPageSetting ps, ps2;
+            Assert.Equal(0, Load(Path.Combine(sDir, "a.lsdn"), LSDN, out ar, out ps));
+            ar = new ArrayList { ar[0], ar[3] };             // a text and a box
+            // The command buffers a print to an RCL and an SL/SI printer leaves behind hold ESC and other control characters.
+            ps.PrinterType = enPrinterType.RCL;
+            ps.Printer_Com_Rcl.Func_SendFunc = true;
+            Assert.Equal(0, ps.Printer_Com_Rcl.MakeLabelCommand(ar, ps, 1));
+            Assert.Equal(0, ps.Printer_Com_Ishida.MakeLabelCommand(ar, 1));
+            Assert.Contains("\u001b", ps.Printer_Com_Ishida.CommandText);
+            Assert.Equal(0, clsFile.StudioFileSave(Path.Combine(sDir, "b.lsdn"), ar, ps, new clsAdmini(), 1));
+            Assert.Equal(0, Load(Path.Combine(sDir, "b.lsdn"), null, out ar2, out ps2));
+            Assert.Equal(3, ar2.Count);
+            Assert.Equal("L1\r\nL2", ((clsParts_Base)ar2[0]).DefaultData);
+            Assert.Equal(enPrinterType.RCL, ps2.PrinterType);
+            Assert.True(ps2.Printer_Com_Rcl.Func_SendFunc);
+        }
+
+        [Fact]
         public void OldLsd_MissingElementsKeepDefaults_BadFilesGiveCodes()
         {
             string sDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FileTests2")).FullName;

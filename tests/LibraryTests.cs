@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -11,8 +12,16 @@ namespace Tests
     /// The class library as a caller uses it: LabelStudio, lsdForm.FileName, then lsdParts and lsdPrint calls and their
     /// return codes. Prints go to the PDF queue (stubs/spooler/setup-pdf-queue.sh).
     /// </summary>
-    public class LibraryTests
+    public class LibraryTests : IDisposable
     {
+        // A LabelStudio's finalizer stops whatever print is running (DelSFAppMode): each test's instances are
+        // finalized when it ends, not during a later test's print.
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         // One label 40 x 30 mm on the PDF queue; a CSV data file of three rows (DIR: the test folder)
         const string LSDN = @"<LabelStudio>
  <PageSetting><PrinterName>PDF</PrinterName><UseUserPaper>True</UseUserPaper><UserPaperWidth>40</UserPaperWidth><UserPaperHeight>30</UserPaperHeight>

@@ -103,6 +103,8 @@ namespace New_Studio
         private static readonly string[] arScrUnit = {
             "PrintPoint", "PartsSize", "DefImageSize_OLE", "FontSpace", "LineWidth", "LblWidth", "LblHeight", "LblPitch",
             "Position_T", "Position_L", "PosiSpace_TB", "PosiSpace_LR", "UserPaperWidth", "UserPaperHeight" };
+        /// <summary>ラベルファイルに書かないプロパティ (印刷で作るコマンドの作業領域、制御文字を含む)</summary>
+        private static readonly string[] arNoSaveLabel = { "CommandText", "CommandText_Func", "CommandText_Hed" };
         /// <summary>部品以外でリストに入るクラス</summary>
         private static readonly Type[] arListItem = { typeof(clsLink), typeof(clsNumbering), typeof(clsSendCommand), typeof(clsBarReadSetting) };
 
@@ -172,7 +174,7 @@ namespace New_Studio
             foreach (PropertyInfo pi in o.GetType().GetProperties())
             {
                 object oValue = (pi.CanRead && pi.CanWrite && pi.GetIndexParameters().Length == 0) ? pi.GetValue(o, null) : null;
-                if (oValue == null)
+                if (oValue == null || Array.IndexOf(arNoSaveLabel, pi.Name) >= 0)
                     continue;
                 XmlElement ch = el.OwnerDocument.CreateElement(pi.Name);
                 if (oValue is ArrayList)
