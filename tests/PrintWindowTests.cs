@@ -238,6 +238,30 @@ namespace Tests
         }
 
         [Fact]
+        public void Grid_KeysArrivingAfterEsc_ChangeNoRow_AndTypingWorksAfterThem()
+        {
+            using (frmPrint f = Start(Label("esc.lsdn")))
+            {
+                C1FlexGrid g = Get<C1FlexGrid>(f, "fgrdParts");
+                Func<string[]> fnRows = () => Enumerable.Range(1, g.Rows.Count - 1).Select(r => g.GetDataDisplay(r, "PrintData")).ToArray();
+                string[] arBefore = fnRows();
+                Call(g, "SelectCell", Row(f, "PRODUCT"), 3);
+                Call(g, "BeginEditing", (char?)null);
+                TextBox t = (TextBox)g.Editor;
+                // Esc ends the edit; the keys typed right after it still reach the hidden editor
+                Call(t, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                Assert.Null(g.Editor);
+                Call(t, "OnKeyDown", new KeyEventArgs(Keys.X));
+                Call(t, "OnKeyPress", new KeyPressEventArgs('X'));
+                Assert.Equal(arBefore, fnRows());
+                Call(g, "SelectCell", Row(f, "NOTE"), 3);
+                Call(g, "BeginEditing", (char?)'Z');
+                Call(g, "FinishEdit", true);
+                Assert.Equal("Z", Data(f, "NOTE"));
+            }
+        }
+
+        [Fact]
         public void Grid_ListDatabaseLineDateOrderAndUndo()
         {
             using (frmPrint f = Start(Label("grid.lsdn")))

@@ -947,8 +947,15 @@ namespace C1.Win.C1FlexGrid
             return true;
         }
 
+        // Keys that reach the hidden editor after the edit has ended (queued behind Esc or Enter) are dropped.
         private void txtEdit_KeyDown(object sender, KeyEventArgs e)
         {
+            if (!this.bEditing)
+            {
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                return;
+            }
             KeyEditEventArgs k = new KeyEditEventArgs(this.iEditRow, this.iEditCol, e.KeyCode);
             this.KeyDownEdit?.Invoke(this, k);
             if (k.Handled)
@@ -978,7 +985,7 @@ namespace C1.Win.C1FlexGrid
         // are dropped here.
         private void txtEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r' || e.KeyChar == '\n' || e.KeyChar == (char)27)
+            if (!this.bEditing || e.KeyChar == '\r' || e.KeyChar == '\n' || e.KeyChar == (char)27)
             {
                 e.Handled = true;
                 return;
