@@ -13,7 +13,7 @@ namespace Tests
     {
         // A .lsdn written by hand: lengths in mm, a 2x1 PNG, text with CRLF.
         const string LSDN = @"<LabelStudio>
- <PageSetting><LblWidth>60</LblWidth><Printer_Win><SFvth>12</SFvth></Printer_Win>
+ <PageSetting><LblWidth>60</LblWidth><LabelSpace>6,12</LabelSpace><Printer_Win><SFvth>12</SFvth></Printer_Win>
   <SendSettingsList><clsSendCommand><PortNo>3</PortNo></clsSendCommand></SendSettingsList></PageSetting>
  <Admini><UseDBFile>True</UseDBFile><DBFilePath>items.csv</DBFilePath></Admini>
  <PartsList>
@@ -67,6 +67,7 @@ B</ListData></clsParts_Text>
             Assert.Equal(2, arNum.Count);
             Assert.Equal(enInputType.Database, ((clsParts_Base)ar[8]).InputType);
             Assert.Equal(12, ps.Printer_Win.SFvth);
+            Assert.Equal(clsTools.MPComv_ScrF(12), clsTools.Parse_float(ps.LabelSpace.Split(',')[1]));   // gaps in mm, kept in screen units
             Assert.Equal(3, ((clsSendCommand)Assert.Single(ps.SendSettingsList)).PortNo);
 
             // Saved, loaded and saved again: the same file, lengths still in the hand-written mm.
@@ -78,6 +79,7 @@ B</ListData></clsParts_Text>
             Assert.Equal(sSaved, File.ReadAllText(Path.Combine(sDir, "c.lsdn")));
             Assert.Contains("<PrintPoint>10,5.5</PrintPoint>", sSaved);
             Assert.Contains("<LblWidth>60</LblWidth>", sSaved);
+            Assert.Contains("<LabelSpace>6,12</LabelSpace>", sSaved);
             Assert.Equal("L1\r\nL2", ((clsParts_Base)ar2[0]).DefaultData);
             // The sensor measurement is written into the same file's SFvth element.
             ps2.Printer_Win.SFvth = 34;

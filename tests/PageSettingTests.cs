@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
@@ -47,6 +51,42 @@ namespace Tests
             return f;
         }
 
+        // Opens the gaps dialog: returns the gaps it shows, types arType into them and clicks OK
+        static string[] Gaps(frmPageSetting f, params string[] arType)
+        {
+            string[] arShown = null;
+            BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                frmLabelSpace d = Application.OpenForms.OfType<frmLabelSpace>().FirstOrDefault();
+                if (d == null) return;
+                t.Stop();
+                DataGridView g = (DataGridView)typeof(frmLabelSpace).GetField("grdSpace", bf).GetValue(d);
+                arShown = g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
+                for (int i = 0; i < arType.Length; i++)
+                    g.Rows[i].Cells[1].Value = arType[i];
+                typeof(frmLabelSpace).GetMethod("btnOK_Click", bf).Invoke(d, new object[] { d, EventArgs.Empty });
+            };
+            t.Start();
+            typeof(frmPageSetting).GetMethod("btnLabelSpace_Click", bf).Invoke(f, new object[] { f, EventArgs.Empty });
+            t.Dispose();
+            return arShown;
+        }
+
+        // The x (px) where the preview's lines cross row y, one for each run of dark pixels
+        static List<int> PreviewLines(frmPageSetting f, int y)
+        {
+            using (Bitmap bmp = new Bitmap(400, 400))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                typeof(frmPageSetting).GetMethod("piPreview_Paint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { Ctl<PictureBox>(f, "piPreview"), new PaintEventArgs(g, new Rectangle(0, 0, 400, 400)) });
+                return Enumerable.Range(1, 399).Where(x => bmp.GetPixel(x, y).R < 128 && bmp.GetPixel(x - 1, y).R >= 128).ToList();
+            }
+        }
+
         static int Tab(frmPageSetting f)
         {
             return Ctl<UltraTabControl>(f, "utabPage").SelectedTab.Index;
@@ -88,6 +128,34 @@ namespace Tests
             // The page setting page lists the stored printer's papers
             using (frmPageSetting f = Open(ps, 1))
                 Assert.Equal("A4", Ctl<ComboBox>(f, "cmbPaperName").Text);
+        }
+
+        [Fact]
+        public void LabelGaps_TypedInMm_ThePreviewAndThePrintPutTheColumnsAlike()
+        {
+            clsPageSetting ps = new clsPageSetting(false) { PrinterName = "PDF", LblWidth = MM(20), LblHeight = MM(30), LblCnt_X = 3,
+                                                            Position_T = MM(10), Position_L = MM(5), PosiSpace_LR = MM(4) };
+            ps.Printer_Win.PaperName = "A4";
+            using (frmPageSetting f = Open(ps, 1))
+            {
+                Ctl<CheckBox>(f, "chkLabelSpace").Checked = true;
+                // each gap starts as the left/right gap, in mm
+                Assert.Equal(new[] { "4", "4" }, Gaps(f, "6", "12"));
+                // the preview (0.6 px a mm here): the columns' left and right edges
+                List<int> arPreview = PreviewLines(f, 15);
+                Assert.Equal(0, Ok(f));
+                Assert.Equal(6, arPreview.Count);
+                // the print's columns at the same places
+                clsPrintMain pm = new clsPrintMain(new ArrayList(), ps, 1, 3, 0f, 0f);
+                for (int i = 0; i < 3; i++)
+                {
+                    RectangleF rc = (RectangleF)typeof(clsPrintMain).GetMethod("GetLabelRect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pm, new object[] { i });
+                    Assert.InRange(arPreview[i * 2], clsTools.PMComv_ScrF(rc.X) * 0.6f - 1, clsTools.PMComv_ScrF(rc.X) * 0.6f + 1);
+                }
+            }
+            // reopened, the dialog shows the gaps typed
+            using (frmPageSetting f = Open(ps, 1))
+                Assert.Equal(new[] { "6", "12" }, Gaps(f));
         }
 
         [Fact]

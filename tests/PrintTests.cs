@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using New_Studio;
@@ -71,7 +72,7 @@ namespace Tests
             // the first label at x 32-52, y 4-14
             ps.LRPrintFlg = 1;
             ps.UseLabelSpace = true;
-            ps.LabelSpace = "6";
+            ps.LabelSpace = MM(6).ToString("R", CultureInfo.InvariantCulture);
             pages = Pages(ar, ps, 1, 1, MM(1), MM(1));
             Assert.True(Black(pages[0], 33, 4.5f) && Black(pages[0], 51, 13.5f));
             Assert.False(Black(pages[0], 31, 5) || Black(pages[0], 10, 5) || Black(pages[0], 33, 3.5f));

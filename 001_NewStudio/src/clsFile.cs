@@ -99,10 +99,10 @@ namespace New_Studio
 
         /// <summary>ラベルファイル (.lsdn / .lsd) のルート要素</summary>
         private const string LABEL_ROOT = "LabelStudio";
-        /// <summary>画面単位で持つ長さ・位置 (ファイルでは mm)</summary>
+        /// <summary>画面単位で持つ長さ・位置 (ファイルでは mm、LabelSpace はカンマ区切りの各値)</summary>
         private static readonly string[] arScrUnit = {
             "PrintPoint", "PartsSize", "DefImageSize_OLE", "FontSpace", "LineWidth", "LblWidth", "LblHeight", "LblPitch",
-            "Position_T", "Position_L", "PosiSpace_TB", "PosiSpace_LR", "UserPaperWidth", "UserPaperHeight" };
+            "Position_T", "Position_L", "PosiSpace_TB", "PosiSpace_LR", "UserPaperWidth", "UserPaperHeight", "LabelSpace" };
         /// <summary>ラベルファイルに書かないプロパティ (印刷で作るコマンドの作業領域、制御文字を含む)</summary>
         private static readonly string[] arNoSaveLabel = { "CommandText", "CommandText_Func", "CommandText_Hed" };
         /// <summary>部品以外でリストに入るクラス</summary>
@@ -262,6 +262,8 @@ namespace New_Studio
                 return Convert.ToBase64String((byte[])oValue);
             if (oValue is DateTime)
                 return ((DateTime)oValue).ToString("o", ci);
+            if (oValue is string && bMM)
+                return string.Join(",", Array.ConvertAll(((string)oValue).Split(','), s => s == "" ? s : MMText(clsTools.Parse_float(s))));
             if (oValue is string || oValue is int || oValue is bool || oValue is Enum)
                 return Convert.ToString(oValue, ci);
             return null;
@@ -280,7 +282,8 @@ namespace New_Studio
             float fX = clsTools.MPComv_ScrF(clsTools.Parse_float(arXY[0]));
             float fY = clsTools.MPComv_ScrF(clsTools.Parse_float(arXY[arXY.Length - 1]));
             if (t == typeof(string))
-                return sText;
+                return Array.IndexOf(arScrUnit, sName) < 0 ? sText : string.Join(",", Array.ConvertAll(sText.Split(','),
+                    s => s == "" ? s : clsTools.MPComv_ScrF(clsTools.Parse_float(s)).ToString("R", CultureInfo.InvariantCulture)));
             if (t == typeof(int))
                 return clsTools.Parse_int(sText);
             if (t == typeof(bool))

@@ -501,7 +501,7 @@ namespace New_Studio
         // ***********************************************
         // * 関数名    :  clsPrintMain.GetLabelRect
         // * 機能概要  :  ページの iLabel 番目 (0始まり) のラベルの枠 (画面単位)
-        // * 注意事項  :  横は左余白 + 列×ラベル幅 + 列の前の間隔 (UseLabelSpace は LabelSpace の列毎の間隔 mm)、
+        // * 注意事項  :  横は左余白 + 列×ラベル幅 + 列の前の間隔 (UseLabelSpace は LabelSpace の列毎の間隔、画面単位)、
         // *              縦は上余白 + 行×(ラベル高さ + 上下の間隔)、コマンドプリンタは行×ピッチ。開始位置のずれを足す
         // ***********************************************
         private RectangleF GetLabelRect(int iLabel)
@@ -514,7 +514,7 @@ namespace New_Studio
             float fX = ps.Position_L + iCol * ps.LblWidth + this.fStartX;
             string[] arSpace = ps.LabelSpace.Split(',');
             for (int i = 0; i < iCol; i++)
-                fX += (ps.UseLabelSpace && i < arSpace.Length && arSpace[i] != "") ? clsTools.MPComv_ScrF(clsTools.Parse_float(arSpace[i])) : ps.PosiSpace_LR;
+                fX += (ps.UseLabelSpace && i < arSpace.Length && arSpace[i] != "") ? clsTools.Parse_float(arSpace[i]) : ps.PosiSpace_LR;
             float fStepY = ps.PrinterType == enPrinterType.Windows ? ps.LblHeight + ps.PosiSpace_TB : Math.Max(ps.LblPitch, ps.LblHeight);
             return new RectangleF(fX, ps.Position_T + (iLabel / iCntX) * fStepY + this.fStartY, ps.LblWidth, ps.LblHeight);
         }
