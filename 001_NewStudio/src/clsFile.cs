@@ -337,7 +337,7 @@ namespace New_Studio
             return 0;
         }
         /// <summary>
-        /// 言語ファイル Lang/&lt;言語&gt;/&lt;sName&gt;.txt (NewStudio.dll のあるフォルダの下、シャドウコピー時も元の場所) を1行1件で読む。
+        /// 言語ファイル Lang/&lt;言語&gt;/&lt;sName&gt;.txt (NewStudio.exe のあるフォルダの下、シャドウコピー時も元の場所) を1行1件で読む。
         /// その言語のファイルが無ければ英語、英語も無ければ空のリスト
         /// </summary>
         public static ArrayList LoadLangFile(enLangCode LangCode, string sName)

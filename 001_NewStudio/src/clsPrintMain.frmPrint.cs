@@ -5,7 +5,6 @@ namespace New_Studio
     /// <summary>
     /// クラス名    : clsPrintMain (印刷画面の部分)
     /// クラス概要  : 印刷画面 (frmPrint) から作る時のコンストラクタと、印刷画面の進み具合の表示
-    /// 注意事項    : frmPrint と一緒にビルドに入る (それまでは NewStudio.csproj で外している)
     /// </summary>
     internal partial class clsPrintMain
     {

@@ -1,7 +1,9 @@
 // Stand-in for clsTrAPI, the maker's SF printer API (status, paper measurement, feed length, ROM version
 // through the printer driver), which this machine lacks. The constructor reports the API as not
-// available (iSFFncRet -10); a request still answers at once with the communication error -141, which
-// every caller shows as its message, so no wait loop spins.
+// available (iSFFncRet -10); a request still answers at once with the communication error -141, so no
+// wait loop spins. The status checks (print window, page dialog) show -141 as the communication-error
+// message; the print window's paper measurement and printer information act only on 0, so they end
+// without a message.
 using System;
 
 namespace New_Studio
