@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using LsdServerN;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Tests
@@ -58,6 +59,22 @@ namespace Tests
         [Fact]
         public void Data_SetAndGet_ByNameAndComment_WithTheCodesOfTheChecks_AndNoLabelGivesMinus1()
         {
+            // The first run on a machine has no HKCU\Software\LabelStudioN yet: the constructor writes it, then reads it
+            Hashtable htReg = new Hashtable();
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\LabelStudioN"))
+                foreach (string sName in key.GetValueNames())
+                    htReg[sName] = key.GetValue(sName);
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\LabelStudioN");
+            try
+            {
+                Assert.Equal(New_Studio.clsTools.GetAppPath(), new LabelStudio().GetInstallPath());
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\LabelStudioN"))
+                    foreach (DictionaryEntry de in htReg)
+                        key.SetValue((string)de.Key, de.Value);
+            }
             LabelStudio ls = new LabelStudio();
             Assert.Equal(-1, ls.lsdParts.PrintData("ITEM", "x"));
             Assert.Equal("", ls.lsdParts.GetPrintData("ITEM"));
@@ -94,6 +111,10 @@ namespace Tests
             Assert.Equal(new[] { 1, 1, 0 }, new[] { ls.lsdParts.GetVisible("CODE"), ls.lsdParts.GetVisible("LNK"), ls.lsdParts.GetVisible("QR") });
             Assert.Equal(0, ls.lsdParts.VisibleLink("CODE", true));
             Assert.Equal(0, ls.lsdParts.GetVisible("LNK"));
+            // Named by its comment, the source takes its linked parts along too
+            ((New_Studio.clsParts_Base)LabelStudio.PartsList[2]).PartsComment = "Code";
+            Assert.Equal(0, ls.lsdParts.VisibleLink_Com("Code", false));
+            Assert.Equal(1, ls.lsdParts.GetVisible("LNK"));
             Assert.Equal(-2, ls.lsdParts.GetVisible("NONE"));
         }
 

@@ -344,8 +344,6 @@ namespace LsdServerN
                 iRet = clsPartsListFunc.GetPartsNoToName(LabelStudio.PartsList, sValComName);
                 if (iRet == -1)
                     return -2;
-                // In the comment path sValName stays empty, so the cascade below only finds
-                // targets when the part has UseLinkName set.
                 sValName = sValComName;
             }
             else
@@ -353,6 +351,8 @@ namespace LsdServerN
                 iRet = clsPartsListFunc.GetPartsNoToComment(LabelStudio.PartsList, sValComName);
                 if (iRet == -1)
                     return -2;
+                // The linked parts name the source by its part name, not by its comment.
+                sValName = ((clsParts_Base)LabelStudio.PartsList[iRet]).PartsName;
             }
             if (iRet > -1)
             {
@@ -614,7 +614,8 @@ namespace LsdServerN
                     {
 
                         // The whole file is read into ImageData, and the Bitmap is built from a
-                        // memory copy so the file handle is not held after the using block.
+                        // memory copy so the file handle is not held after the using block; the
+                        // copy stays open, since the Bitmap reads it while it is drawn.
                         cTmp.ImageData = new byte[rs.Length];
                         cTmp.ImageLength = (int)rs.Length;
                         rs.Read(cTmp.ImageData, 0, cTmp.ImageLength);
@@ -625,9 +626,6 @@ namespace LsdServerN
 
                         if (cTmp.Transparent)
                             cTmp.PartsImage.MakeTransparent(Color.White);
-
-
-                        st.Dispose();
                     }
                     cTmp.PartsSize = clsTools.GetChgImageSize(cTmp.PartsImage.Size, cTmp.ImageDpi);
                     // Stores the new size as the OLE reference box used by ImageFile2 and
@@ -684,9 +682,6 @@ namespace LsdServerN
 
                         if (cTmp.Transparent)
                             cTmp.PartsImage.MakeTransparent(Color.White);
-
-
-                        st.Dispose();
                     }
 
                     // When no reference box has been recorded yet, the current part size becomes
@@ -755,9 +750,6 @@ namespace LsdServerN
 
                         if (cTmp.Transparent)
                             cTmp.PartsImage.MakeTransparent(Color.White);
-
-
-                        st.Dispose();
                     }
 
                     if (cTmp.DefImageSize_OLE.Height == 0 && cTmp.DefImageSize_OLE.Width == 0)

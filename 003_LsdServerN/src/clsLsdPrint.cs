@@ -731,7 +731,7 @@ namespace LsdServerN
                 iCnt++;
                 // The command is sent at most four times; if the status has still not cleared, -2
                 // is returned.
-                if (iCnt > 3) return -2;
+                if (iCnt > 3 && sSta != "0000" && sSta != "8C00") return -2;
             }
             return 0;
         }
