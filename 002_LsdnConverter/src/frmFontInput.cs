@@ -136,8 +136,7 @@ namespace LsdnConverter
                 {
                     orderIndex = cmbFont.Items.IndexOf(fntName);
                     // IndexOf gives -1 for a font that is not installed, so that name is skipped.
-                    // An entry already at index 0 is also left in place.
-                    if (orderIndex > 0)
+                    if (orderIndex > -1)
                     {
                         // Inserting at listIdx shifts the original entry down by one, so it is
                         // removed at orderIndex + 1. For example, with listIdx 0 and orderIndex 5,
