@@ -327,6 +327,7 @@ namespace New_Studio
             string sChgData;
             string sOutData;
             clsParts_Base LinkParts_Base;
+            bool bUseProMode = this.ProMode;
 
             // These are cleared first so that a failed lookup never returns stale characters to
             // the caller.
@@ -381,14 +382,13 @@ namespace New_Studio
                     }
                 }
 
-                // This assignment changes the stored ProMode of this link permanently, not just
-                // for this call. Later calls will skip range, check-digit and start/stop handling
-                // even for parts without an AI.
-                ProMode = false;    //バーコードのときにはリンク先で数値変換を適用しない
+                // Only this call skips range, check-digit and start/stop handling; the stored
+                // ProMode of this link stays as it is.
+                bUseProMode = false;    //バーコードのときにはリンク先で数値変換を適用しない
             }
 
             //表示するのか
-            if (this.ProMode)
+            if (bUseProMode)
             {
                 //範囲指定があるか
                 if (LinkRange)
