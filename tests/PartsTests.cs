@@ -1,5 +1,7 @@
+using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.IO;
 using New_Studio;
 using Xunit;
 using ZXing;
@@ -112,6 +114,56 @@ namespace Tests
             p.NumList.Add(new clsNumbering { StartFig = 4, Length = 1, MaxNum = "2" });
             p.NumList.Add(new clsNumbering { StartFig = 1, Length = 2 });
             Assert.Equal("07-1\r07-2\r08-0", p.NumList.GetRoopNumberingData("07-1", 3, false));
+        }
+
+        [Fact]
+        public void LinkToEanWithAI_KeepsTheLinkSettingInTheLabelFile()
+        {
+            // The print pass takes an EAN source with an AI whole (no range); the numbering save after the print keeps the link's setting.
+            clsParts_Barcode src = new clsParts_Barcode { PartsName = "SRC", BarcodeType = enBarcodeType.EAN128, EanAI = "01", ChkdejitUse = true, DefaultData = "0491234567890", PrintData = "0491234567890" };
+            clsParts_Text lnk = new clsParts_Text { PartsName = "LNK", InputType = enInputType.Link };
+            lnk.LinkList.Add(new clsLink { SelectName = "SRC", ProMode = true, LinkRange = true, StartFig = 3, Length = 5 });
+            ArrayList list = new ArrayList { src, lnk };
+            clsPartsListFunc.SetAllLinkData(list, new clsPageSetting(false), true);
+            Assert.Equal("0104912345678904", lnk.PrintData);
+            string sPath = Path.GetTempFileName();
+            try
+            {
+                Assert.Equal(0, clsFile.StudioFileSave(sPath, list, new clsPageSetting(false), new clsAdmini(), 1));
+                ArrayList arLoad = new ArrayList();
+                Assert.Equal(0, clsFile.StudioFileLoad(sPath, ref arLoad, new clsPageSetting(false), new clsAdmini()));
+                Assert.True(((clsLink)((clsParts_Base)arLoad[1]).LinkList[0]).ProMode);
+            }
+            finally
+            {
+                File.Delete(sPath);
+            }
+        }
+
+        [Fact]
+        public void ImageCopy_PrintsLikeTheOriginal()
+        {
+            clsTools.fDispDpi = 96f;
+            byte[] byBmp;
+            using (Bitmap img = new Bitmap(10, 10))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (Graphics g = Graphics.FromImage(img)) { g.Clear(Color.White); g.FillRectangle(Brushes.Black, 3, 3, 4, 4); }
+                img.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                byBmp = ms.ToArray();
+            }
+            clsParts_Image src = new clsParts_Image { FilePath = "logo.bmp", ImageData = byBmp, Transparent = false, RtwMag = 200, RtwNoUseImage = true, PartsSize = new SizeF(40, 40) };
+            clsParts_Image copy = (clsParts_Image)clsPartsListFunc.AllPartsCopy(new ArrayList { src })[0];
+            Assert.Equal(new object[] { false, 200, true }, new object[] { copy.Transparent, copy.RtwMag, copy.RtwNoUseImage });
+            // Not transparent: the picture's white covers what is printed under it.
+            using (Bitmap page = new Bitmap(60, 60))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.Black);
+                copy.PartsPrint(new clsPrinter_Win { WinPrinter = g, PrinterDPI = 96 });
+                Assert.True(page.GetPixel(6, 6).R > 200);
+                Assert.True(page.GetPixel(20, 20).R < 50);
+            }
         }
 
         [Theory]

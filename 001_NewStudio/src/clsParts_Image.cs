@@ -336,11 +336,13 @@ namespace New_Studio
             }
             else
             {
+                RasterCodecs codec = null;
+                MemoryStream ms = null;
+                IRasterImage iImage = null;
                 try
                 {
-                    RasterCodecs codec = new RasterCodecs();
-                    MemoryStream ms = new MemoryStream(this.ImageData);
-                    IRasterImage iImage;
+                    codec = new RasterCodecs();
+                    ms = new MemoryStream(this.ImageData);
                 // OfficeCopy images are loaded as 32-bit so that the GDI+ paint engine chosen
                 // below can keep their transparency.
                 if (OfficeCopy == true)
@@ -396,15 +398,15 @@ namespace New_Studio
 
                     RPP.PaintDisplayMode = RasterPaintDisplayModeFlags.Resample;
                     iImage.Paint(classPrinter_Win.WinPrinter, new Rectangle(ptPrintPosition, szRet), RPP);
-
-                    // These disposals are reached only on success. If an exception is thrown, the
-                    // image and the stream are not released here.
-                    iImage.Dispose();
-                    ms.Dispose();
                 }
                 catch (Exception e)
                 {
                     System.Windows.Forms.MessageBox.Show(e.ToString(), "Label Studio .NET", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    // The image, its stream and the codecs are released after an error as well.
+                    DisposeImage(iImage, ms, codec);
                 }
             }
             return 0;
@@ -437,10 +439,11 @@ namespace New_Studio
 
                 byte[] byData;
                 ms = new MemoryStream();
-                // The result code is not checked. If conversion fails, ms stays empty, and a
-                // zero-length BMPCHG block, or whatever GetBitmapTextCommand returns, is still
-                // appended.
-                MakeBlackBmp(this.ImageData, ms, this.PartsSize, this.PrintRotate, sBmpPath, classPrinter_Com_Ishida.PrinterDPI, false);
+                // If conversion fails, the label's command is not made.
+                if (MakeBlackBmp(this.ImageData, ms, this.PartsSize, this.PrintRotate, sBmpPath, classPrinter_Com_Ishida.PrinterDPI, false) != 0)
+                {
+                    return -1;
+                }
                 byData = ms.ToArray();
 
                 //BMPチェンジする
@@ -537,13 +540,15 @@ namespace New_Studio
             Size szRet = clsTools.GetChgDPIPix_S(szPartsSize, iDPI);
             Int32 dW = 0;
             Int32 dH = 0;
+            RasterCodecs codec = null;
+            MemoryStream ms = null;
+            IRasterImage iImage = null;
 
             try
             {
-                RasterCodecs codec = new RasterCodecs();
+                codec = new RasterCodecs();
 
-                MemoryStream ms = new MemoryStream(byImageData);
-                IRasterImage iImage;
+                ms = new MemoryStream(byImageData);
                 iImage = codec.Load(ms);
 
                 Size szSize;
@@ -593,8 +598,38 @@ namespace New_Studio
                 
                 return -1;
             }
+            finally
+            {
+                // The image, its stream and the codecs are released after an error as well.
+                DisposeImage(iImage, ms, codec);
+            }
 
             return 0;
+        }
+
+        // ***********************************************
+        // * 関数名    :  New_Studio.clsParts_Image.DisposeImage
+        // * 機能概要  :  読み込んだ画像、そのストリームとコーデックを解放する
+        // * パラメータ説明
+        // *   iImage       [I] : 画像 (読み込む前なら null)
+        // *   ms           [I] : 画像のストリーム (作る前なら null)
+        // *   codec        [I] : コーデック (作る前なら null)
+        // * 返り値説明：なし
+        // ***********************************************
+        private static void DisposeImage(IRasterImage iImage, MemoryStream ms, RasterCodecs codec)
+        {
+            if (iImage != null)
+            {
+                iImage.Dispose();
+            }
+            if (ms != null)
+            {
+                ms.Dispose();
+            }
+            if (codec != null)
+            {
+                codec.Dispose();
+            }
         }
 
         #endregion
@@ -632,8 +667,11 @@ namespace New_Studio
             NewPartsClass.ImageLength = this.ImageLength;
             NewPartsClass.UseMemImage = this.UseMemImage;
             NewPartsClass.MemImageName = this.MemImageName;
-            // Transparent, RtwMag, RtwNoUseImage and the size fields are not copied. The clone
-            // keeps the constructor defaults for them.
+            NewPartsClass.Transparent = this.Transparent;
+            NewPartsClass.RtwMag = this.RtwMag;
+            NewPartsClass.RtwNoUseImage = this.RtwNoUseImage;
+            NewPartsClass.RtwNoImageSize = this.RtwNoImageSize;
+            NewPartsClass.DefImageSize_OLE = this.DefImageSize_OLE;
             NewPartsClass.GetImageType = this.GetImageType;
             //画像が透過されないのを回避
             NewPartsClass.OfficeCopy = this.OfficeCopy; 

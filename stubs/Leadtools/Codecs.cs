@@ -1,6 +1,6 @@
 // Stand-in for the codecs class of the imaging library (namespace Leadtools.Codecs) as
-// clsParts_Image calls it: the static CodecsPath, Load(stream), Load(stream, 32, RgbOrGray, 1, 1)
-// and Save(image, stream, RasterImageFormat.Bmp, 1). Decoding is done by System.Drawing; the
+// clsParts_Image calls it: the static CodecsPath, Load(stream), Load(stream, 32, RgbOrGray, 1, 1),
+// Save(image, stream, RasterImageFormat.Bmp, 1) and Dispose. Decoding is done by System.Drawing; the
 // 1-bit BMP is written here.
 using System;
 using System.Drawing;
@@ -16,7 +16,7 @@ namespace Leadtools.Codecs
     }
 
     // 画像の読み込みと書き出し
-    public class RasterCodecs
+    public class RasterCodecs : IDisposable
     {
         // Folder of the codec files. System.Drawing needs none, so it is only kept.
         protected static string sCodecsPath = "";
@@ -106,6 +106,11 @@ namespace Leadtools.Codecs
             bw.Write(0x00FFFFFF);
             bw.Write(byBits);
             bw.Flush();
+        }
+
+        // System.Drawing keeps no codec state, so there is nothing to release.
+        public void Dispose()
+        {
         }
     }
 }
