@@ -11,6 +11,9 @@ namespace LsdnConverter {
         /// </summary>
         public static void GetDefPrinterInf(string sSelectPrinterName, ArrayList arPaper) {
             arPaper.Clear();
+            IntPtr p = IntPtr.Zero;
+            IntPtr p2 = IntPtr.Zero;
+            IntPtr p3 = IntPtr.Zero;
             try {
                 // サポートしている用紙設定の数を取得
                 long lCnt = cls_WinAPI.DeviceCapabilities(sSelectPrinterName, "", 2, System.IntPtr.Zero, System.IntPtr.Zero);
@@ -22,9 +25,9 @@ namespace LsdnConverter {
                 // The buffer sizes follow the Win32 layouts: one 2-byte paper number, one 64-byte
                 // ANSI name and one 8-byte width/height pair per paper. For example, 10 papers
                 // need 20, 640 and 80 bytes.
-                IntPtr p = System.Runtime.InteropServices.Marshal.AllocHGlobal((short)lCnt * 2);
-                IntPtr p2 = System.Runtime.InteropServices.Marshal.AllocHGlobal((short)lCnt * 64);
-                IntPtr p3 = System.Runtime.InteropServices.Marshal.AllocHGlobal((short)lCnt * 8);
+                p = System.Runtime.InteropServices.Marshal.AllocHGlobal((short)lCnt * 2);
+                p2 = System.Runtime.InteropServices.Marshal.AllocHGlobal((short)lCnt * 64);
+                p3 = System.Runtime.InteropServices.Marshal.AllocHGlobal((short)lCnt * 8);
                 // With zero papers the three queries are skipped and the list stays empty.
                 if (lCnt >= 1) {
                     // サポートしている用紙の整数値の値を取得する
@@ -52,11 +55,13 @@ namespace LsdnConverter {
                         DataIns.PaperSize = (System.Drawing.Size)Marshal.PtrToStructure(new System.IntPtr(ipPaperSize + i * 8), typeof(System.Drawing.Size));
                         arPaper.Add(DataIns);
                     }
-                    System.Runtime.InteropServices.Marshal.FreeHGlobal(p);
-                    System.Runtime.InteropServices.Marshal.FreeHGlobal(p2);
-                    System.Runtime.InteropServices.Marshal.FreeHGlobal(p3);
                 }
             } catch {
+            } finally {
+                // The buffers are freed with zero papers and after an error too (freeing zero does nothing).
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(p);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(p2);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(p3);
             }
         }
     }

@@ -46,6 +46,7 @@ namespace New_Studio
             }
             //フォント格納変数初期化
             FontData.Clear();
+            sNowFontName = "";
             iFontSizeX = 0;
             iFontSizeY = 0;
             //ユーザー定義ファイルを読み込む
@@ -57,9 +58,6 @@ namespace New_Studio
             // The header line is "x,width,height[,select]". If it has fewer than three fields, the
             // indexing throws. With no fourth field, select is 1.
             string[] strSplitData = strFileData.Split(',');
-            // The name is recorded before the glyphs are read, so a read that fails partway still
-            // counts as loaded on the next call.
-            sNowFontName = sFontName;
             iFontSizeX = clsTools.Parse_int(strSplitData[1]);
             iFontSizeY = clsTools.Parse_int(strSplitData[2]);
             if (strSplitData.Length == 4)
@@ -94,6 +92,9 @@ namespace New_Studio
             {
                 FontData.Add(strNitFont);
             }
+            // The name is recorded only after all glyphs are read, so a read that fails partway
+            // is read again on the next call.
+            sNowFontName = sFontName;
             sr.Close();
             return 0;
         }
