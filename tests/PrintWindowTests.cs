@@ -154,6 +154,44 @@ namespace Tests
                 Assert.Equal("shelf", Data(f, "shelf"));
                 Assert.False(File.Exists(Path.Combine(sDir, "shelf.lsd")));
             }
+            // a list without comments whose third entry is picked: the entry alone
+            string sPlain = Label("plain.lsdn");
+            File.WriteAllText(sPlain, File.ReadAllText(sPlain).Replace("<ListComment>Small\nMedium\nLarge</ListComment><ListSelectNo>1</ListSelectNo><DefaultData>M</DefaultData>",
+                "<ListSelectNo>2</ListSelectNo><DefaultData>L</DefaultData>"));
+            using (frmPrint f = Start(sPlain))
+                Assert.Equal("L", Data(f, "SIZE"));
+            // an .rtw that is not there converts to nothing: the .lsd of that name beside it is neither loaded nor deleted
+            string sLsd = Path.Combine(sDir, "gone.lsd");
+            File.Move(Label("gone.xml"), sLsd);
+            using (frmPrint f = Start(Path.Combine(sDir, "gone.rtw")))
+            {
+                Assert.DoesNotContain("gone", f.Text);
+                Assert.True(File.Exists(sLsd));
+            }
+        }
+
+        [Fact]
+        public void Start_OnAProfileWithoutTheInstallersKey_OpensAndMakesTheKey()
+        {
+            const string KEY = "Software\\LabelStudioN";
+            Dictionary<string, object> arKeep;
+            using (RegistryKey k = Registry.CurrentUser.OpenSubKey(KEY))
+                arKeep = k.GetValueNames().ToDictionary(s => s, s => k.GetValue(s));
+            Registry.CurrentUser.DeleteSubKeyTree(KEY);
+            try
+            {
+                using (frmPrint f = Start(Label("nokey.lsdn")))
+                    Assert.EndsWith(" - [nokey.lsdn]", f.Text);
+                using (RegistryKey k = Registry.CurrentUser.OpenSubKey(KEY))
+                    Assert.NotEqual("", k.GetValue("InstallPath", "").ToString());
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(KEY, false);
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(KEY))
+                    foreach (KeyValuePair<string, object> kv in arKeep)
+                        k.SetValue(kv.Key, kv.Value);
+            }
         }
 
         // The open dialog: the path in its file name box, then Open
@@ -264,7 +302,10 @@ namespace Tests
         [Fact]
         public void Grid_ListDatabaseLineDateOrderAndUndo()
         {
-            using (frmPrint f = Start(Label("grid.lsdn")))
+            // the list's comments keep a line more than its data
+            string sPath = Label("grid.lsdn");
+            File.WriteAllText(sPath, File.ReadAllText(sPath).Replace("Large</ListComment>", "Large\nExtra</ListComment>"));
+            using (frmPrint f = Start(sPath))
             {
                 C1FlexGrid g = Get<C1FlexGrid>(f, "fgrdParts");
                 Action<string, int> fnPick = (sPart, iIndex) => Assert.Equal(new[] { "MultiColumnDropDown" },
@@ -273,6 +314,8 @@ namespace Tests
                 Assert.Equal("L  [Comment : Large]", Data(f, "SIZE"));
                 fnPick("COLOR", 2);
                 Assert.Equal("Blue  [No. : 2]", Data(f, "COLOR"));
+                // the CSV file is free again once its rows are listed: an editor can open it alone
+                new FileStream(Path.Combine(sDir, "colors.csv"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 
                 // Undo: the data the window started with
                 SetData(f, "NOTE", "changed");
@@ -290,6 +333,10 @@ namespace Tests
                 // the DB line sets every database part to that CSV line
                 Get<NumericUpDown>(f, "nudDBLine").Value = 3;
                 Assert.Equal("Yellow  [No. : 3]", Data(f, "COLOR"));
+
+                // a size typed that the list has not, the list closed without a pick: the table is still drawn
+                SetData(f, "SIZE", "XL");
+                Dialogs(() => Call(f, "fgrdParts_CellButtonClick", g, new RowColEventArgs(Row(f, "SIZE"), 3)), d => d.Close());
 
                 // the date override: the date part shows the chosen date
                 Get<CheckBox>(f, "chkDateTime").Checked = true;
@@ -344,6 +391,17 @@ namespace Tests
             Assert.Single(Click(f, "cmdCancel"));
             Assert.Contains("No.0050", File.ReadAllText(Path.ChangeExtension(sOld, ".lsdn")));
             Assert.DoesNotContain("No.0050", File.ReadAllText(sOld));
+
+            // End on an .rtw whose label numbers (as the converter gives a numbered label): the .rtw stays, a .lsdn is saved beside it
+            string sRtw = Path.Combine(sDir, "shelf.rtw");
+            File.WriteAllText(sRtw, "RTW");
+            f = Start(sRtw);
+            ((clsParts_Base)Get<System.Collections.ArrayList>(f, "arPartsPrint")[0]).Numbering = true;
+            Get<clsAdmini>(f, "classAdmini").NumUpdateSave2 = 2;
+            SetData(f, "shelf", "shelf2");
+            Assert.Single(Menu(f, "f_End"));
+            Assert.Equal("RTW", File.ReadAllText(sRtw));
+            Assert.Contains("shelf2", File.ReadAllText(Path.ChangeExtension(sRtw, ".lsdn")));
         }
     }
 }

@@ -71,10 +71,10 @@ namespace New_Studio
                             if (Ret == DialogResult.OK)
                             {
                                 string sExt = Path.GetExtension(sLoadPath).ToLower();
-                                // A file with the .lsd extension is saved under the same name with
-                                // .lsdn instead. sLoadPath is changed as well, so later saves use
-                                // the new name.
-                                if (sExt == ".lsd")
+                                // A file with the .lsd or .rtw extension is saved under the same name
+                                // with .lsdn instead. sLoadPath is changed as well, so later saves
+                                // use the new name.
+                                if (sExt == ".lsd" || sExt == ".rtw")
                                 {
                                     sLoadPath = clsTools.GetDirectoryName(sLoadPath) + "\\" + Path.GetFileNameWithoutExtension(sLoadPath) + ".lsdn";
                                 }
@@ -105,6 +105,7 @@ namespace New_Studio
             {
                 MyMsgBox(strMessage[6], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Application.Exit();
+                return;
             }
             //起動中チェック　ウィンドウネームが指定の文字列で始まるウィンドウがあれば、メッセージを表示して終了する。
             string sWin = "TORVEVEX Label Studio .NET  Ver.";
@@ -113,6 +114,7 @@ namespace New_Studio
             {
                 MyMsgBox(strMessage[7], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Application.Exit();
+                return;
             }
             //Osのチェック
             int iOS = clsTools.OSChk();

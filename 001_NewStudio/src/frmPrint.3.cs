@@ -70,9 +70,9 @@ namespace New_Studio
                     if (classPartsBase.InputType == enInputType.List)
                     {
                         string[] strComment = classPartsBase.ListComment.Split('\n');
-                        // ListSelectNo indexes the newline-separated comments. A blank or
+                        // ListSelectNo indexes the newline-separated comments. A missing, blank or
                         // single-space comment shows the data without the comment suffix.
-                        if (strComment[classPartsBase.ListSelectNo] == "" || strComment[classPartsBase.ListSelectNo] == " ")
+                        if (classPartsBase.ListSelectNo < 0 || classPartsBase.ListSelectNo >= strComment.Length || strComment[classPartsBase.ListSelectNo] == "" || strComment[classPartsBase.ListSelectNo] == " ")
                         {
                             fgrdParts.SetData(iCount, "PrintData", classPartsBase.DefaultData);
                         }

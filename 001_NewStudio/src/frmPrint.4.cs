@@ -233,9 +233,12 @@ namespace New_Studio
 							// The path is built from sFileName after Convert, which receives it by
 							// ref. The converted .lsd sits beside it with the same base name and
 							// is deleted right after loading, so only the in-memory parts remain.
+							// A failed conversion loads nothing.
 							string sTempFile = clsTools.GetDirectoryName(sFileName) + @"\" + Path.GetFileNameWithoutExtension(sFileName) + ".lsd";
-							iRet = clsFile_Old.StudioFileLoad(sTempFile, ref arPartsPrint, classPageSetting, classAdmini);
-							File.Delete(sTempFile);
+							if (iRet >= 0) {
+								iRet = clsFile_Old.StudioFileLoad(sTempFile, ref arPartsPrint, classPageSetting, classAdmini);
+								File.Delete(sTempFile);
+							}
 						}
 					} else {
 						iRet = -1;
@@ -443,9 +446,9 @@ namespace New_Studio
 										break;
 									}
 									string sSaveExt = Path.GetExtension(sLoadPath).ToLower();
-									// An .lsd file is saved in the newer format beside the
+									// An .lsd or .rtw file is saved in the newer format beside the
 									// original, for example C:\a\b.lsd becomes C:\a\b.lsdn.
-									if (sSaveExt == ".lsd") {
+									if (sSaveExt == ".lsd" || sSaveExt == ".rtw") {
 										sLoadPath = clsTools.GetDirectoryName(sLoadPath) + @"\" + Path.GetFileNameWithoutExtension(sLoadPath) + ".lsdn";
 									}
 									clsFile.StudioFileSave(sLoadPath, arPartsPrint, classPageSetting, classAdmini, 1);
@@ -737,9 +740,10 @@ namespace New_Studio
 							arObj.Add(aryData[i]);
 						}
 					}
-					for (i = 0; i < aryComment.Length; i++) {	//コメント格納
+					for (i = 0; i < aryComment.Length && i + 1 < arObj.Count; i++) {	//コメント格納
 						if (aryComment[i] != "") {
-							// Comment i is joined to entry i+1 because entry 0 is the header.
+							// Comment i is joined to entry i+1 because entry 0 is the header;
+							// comments past the last entry have none to join.
 							arObj[i + 1] = arObj[i + 1] + "\n" + aryComment[i];
 						}
 					}

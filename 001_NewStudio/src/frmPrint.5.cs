@@ -668,7 +668,7 @@ namespace New_Studio
 			
 			// The spooler queue is cleared first, and the job count label reflects the result.
 			// Then SL/SI/Teltavik printers also get the delete command sent directly.
-			if (classPageSetting.PrinterType == enPrinterType.Windows && classPageSetting.Printer_Win.DriverName.IndexOf("SL") > - 1 || classPageSetting.Printer_Win.DriverName.IndexOf("SI") > - 1 || classPageSetting.PrinterType == enPrinterType.Com_Teltavik)
+			if (classPageSetting.PrinterType == enPrinterType.Windows && (classPageSetting.Printer_Win.DriverName.IndexOf("SL") > - 1 || classPageSetting.Printer_Win.DriverName.IndexOf("SI") > - 1) || classPageSetting.PrinterType == enPrinterType.Com_Teltavik)
 			{
 				//SL、SIだったら
 				

@@ -105,13 +105,13 @@ namespace New_Studio
 						bOffline = true;
 					}
 					if (trApi.iSFRet == 0 && !bOffline) {
-						strVer = trApi.iRetVer.ToString("X");
+						strVer = trApi.iRetVer.ToString("X3");
 						// The feed length is divided by 1000 for display in metres, so 12500 shows
 						// as "12.5 m".
 						strMsg = strMessage[55] + (iFeedLength / 1000f).ToString() + " m\r\n";
 						// The version is shown in hex with a dot before the last two digits, so
-						// 0x0123 gives "123" and is shown as "1.23". This needs at least two hex
-						// digits; a value below 0x10 gives a negative index and throws.
+						// 0x0123 gives "123" and is shown as "1.23"; three digits at least, so
+						// 0x05 is shown as "0.05".
 						strMsg = strMsg + "ROM Ver. " + strVer.Insert(strVer.Length - 2, ".");
 						MyMsgBox(strMsg, "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
@@ -133,7 +133,7 @@ namespace New_Studio
 						bOffline = true;
 					}
 					if (trApi2.iSFRet == 0 && !bOffline) {
-						strVer = trApi2.iRetVer.ToString("X");
+						strVer = trApi2.iRetVer.ToString("X3");
 						strMsg = strMessage[55] + (iFeedLength / 1000f).ToString() + " m\r\n";
 						strMsg = strMsg + "ROM Ver. " + strVer.Insert(strVer.Length - 2, ".");
 						MyMsgBox(strMsg, "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -327,10 +327,13 @@ namespace New_Studio
 		/// <summary>
 		/// Fills arData with "lineNo\nvalue" entries for the part's data source. CSV rows are
 		/// numbered from 0 and OLE DB rows from 1. Any exception gives false, and arData may
-		/// already be partly filled when that happens.
+		/// already be partly filled when that happens. The CSV file or the connection is closed
+		/// either way.
 		/// </summary>
 		private bool DatabaseSet(clsParts_Base PartsBase, System.Collections.ArrayList arData)
 		{
+			Microsoft.VisualBasic.FileIO.TextFieldParser tfp = null;
+			System.Data.OleDb.OleDbConnection cnCsv = null;
 			try {
 				if (PartsBase.DatabaseType == 0) {
 					//データベース：CSV
@@ -360,7 +363,7 @@ namespace New_Studio
 							enc = System.Text.Encoding.Default;
 						}
 						//CSVファイル
-						Microsoft.VisualBasic.FileIO.TextFieldParser tfp = new Microsoft.VisualBasic.FileIO.TextFieldParser(PartsBase.DatabasePath, enc);
+						tfp = new Microsoft.VisualBasic.FileIO.TextFieldParser(PartsBase.DatabasePath, enc);
 						tfp.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
 						// DBCsvKugiri 0 means comma-separated; any other value means
 						// tab-separated.
@@ -400,7 +403,7 @@ namespace New_Studio
 				} else {
 					//データベース
 					int intLineNo = 1;
-					System.Data.OleDb.OleDbConnection cnCsv = new System.Data.OleDb.OleDbConnection();
+					cnCsv = new System.Data.OleDb.OleDbConnection();
 					System.Data.OleDb.OleDbCommand cmdCsv = new System.Data.OleDb.OleDbCommand();
 					// .mdb files use the Jet provider; every other extension goes to ACE.
 					if (System.IO.Path.GetExtension(PartsBase.DatabasePath).ToLower() == ".mdb") {
@@ -428,6 +431,13 @@ namespace New_Studio
 				}
 			} catch {
 				return false;
+			} finally {
+				if (tfp != null) {
+					tfp.Close();
+				}
+				if (cnCsv != null) {
+					cnCsv.Close();
+				}
 			}
 
 			return true;
@@ -500,7 +510,7 @@ namespace New_Studio
 
 			if (f.FileName != "")
 			{
-				FileStream fs = new FileStream(fh, System.IO.FileAccess.ReadWrite);
+				FileStream fs = new FileStream(fh, System.IO.FileAccess.ReadWrite, false);
 				StreamWriter sw = new StreamWriter(fs);
 				string PriOrageData = System.IO.File.ReadAllText(f.FileName);
 				sw.Write(PriOrageData);

@@ -30,9 +30,9 @@ namespace New_Studio
 			clsTools.SetDispDpi();
 			this.ultraToolbarsManager1.Visible = true;
 			RegistryKey currentUser = Registry.CurrentUser;
-			// The key must exist under HKEY_CURRENT_USER, since OpenSubKey returns null when it is
-			// missing. A missing InstallPath value falls back to the application path.
-			RegistryKey registryKey = currentUser.OpenSubKey(subKeF0000Path);
+			// The key is made under HKEY_CURRENT_USER where it is missing (a profile the installer
+			// never wrote). A missing InstallPath value falls back to the application path.
+			RegistryKey registryKey = currentUser.CreateSubKey(subKeF0000Path);
 			clsOption.sInstallPath = registryKey.GetValue("InstallPath", clsTools.GetAppPath()).ToString();
 			registryKey.Close();
 			clsOption.sSavePath = clsTools.GetSettingPath();
@@ -64,14 +64,16 @@ namespace New_Studio
 				{
 					clsRtwToLsdClass clsRtwToLsdClass = new clsRtwToLsdClass();
 					// sPath is passed by ref, so the converted .lsd name, sLoadPath and the title
-					// all use whatever path Convert leaves in it. Its return value is overwritten
-					// by the load below.
+					// all use whatever path Convert leaves in it. A failed conversion loads nothing.
 					num = clsRtwToLsdClass.Convert(ref sPath, ref clsOption.RtwReadType, ref clsOption.RtwChgDotFontType, ref clsOption.sRtwChgDotFontName1, ref clsOption.sRtwChgDotFontName2, ref clsOption.RtwChgGaijiFontType, ref clsOption.sRtwChgGaijiFontName, ref clsOption.iConvertOption);
 					string filename = clsTools.GetDirectoryName(sPath) + "\\" + Path.GetFileNameWithoutExtension(sPath) + ".lsd";
-					num = clsFile_Old.StudioFileLoad(filename, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
-					// The .lsd written by the conversion is only an intermediate step; it is
-					// removed once its contents are in arPartsPrint and classPageSetting.
-					File.Delete(filename);
+					if (num >= 0)
+					{
+						num = clsFile_Old.StudioFileLoad(filename, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
+						// The .lsd written by the conversion is only an intermediate step; it is
+						// removed once its contents are in arPartsPrint and classPageSetting.
+						File.Delete(filename);
+					}
 				}
 				else
 				{
