@@ -28,6 +28,12 @@ namespace Tests
         // Clicks OK; each message box it shows is answered with OK. Returns the number of message boxes.
         static int Ok(frmPageSetting f)
         {
+            return Click(f, "cmdOk_Click");
+        }
+
+        // Runs a button's click handler the same way as Ok
+        static int Click(frmPageSetting f, string sHandler)
+        {
             int iCnt = 0;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
             t.Tick += (s, e) =>
@@ -36,8 +42,14 @@ namespace Tests
                     if (fm != f && fm.Modal) { iCnt++; fm.DialogResult = DialogResult.OK; break; }
             };
             t.Start();
-            typeof(frmPageSetting).GetMethod("cmdOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-            t.Dispose();
+            try
+            {
+                typeof(frmPageSetting).GetMethod(sHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            }
+            finally
+            {
+                t.Dispose();
+            }
             return iCnt;
         }
 
@@ -192,6 +204,74 @@ namespace Tests
                 }
                 Assert.Equal(enPrinterType.RCL, ps.PrinterType);
                 Assert.Equal(enRclPriType.DURA_SR, ps.Printer_Com_Rcl.RclPriType);
+            }
+        }
+
+        [Fact]
+        public void InchUnits_UserPaperUnchecked_OkWritesTheLabelAsThePaperAndTheFractionalPitch()
+        {
+            clsPageSetting ps = new clsPageSetting(false) { PrinterName = "PDF", UseUserPaper = true, UserPaperWidth = 4 * 96, UserPaperHeight = 6 * 96,
+                                                            LblWidth = 2 * 96, LblHeight = 1 * 96 };
+            clsOption.UnitCode = 1;
+            try
+            {
+                using (frmPageSetting f = Open(ps, 1))
+                {
+                    // the user paper (number 256) is shown with the size typed before
+                    Assert.Equal("256", Ctl<TextBox>(f, "txtPaperNum").Text);
+                    Assert.Equal(4m, Ctl<NumericUpDown>(f, "numPaperWidth").Value);
+                    Ctl<CheckBox>(f, "chkUserPaperSize").Checked = false;
+                    Ctl<NumericUpDown>(f, "nudLabelPitch").Value = 1.5m;
+                    Assert.Equal(0, Ok(f));
+                }
+            }
+            finally
+            {
+                clsOption.UnitCode = 0;
+            }
+            // the paper is the label, as the preview showed it
+            Assert.False(ps.UseUserPaper);
+            Assert.Equal(2 * 96, ps.UserPaperWidth, 3);
+            Assert.Equal(1 * 96, ps.UserPaperHeight, 3);
+            Assert.Equal(1.5f * 96, ps.LblPitch, 3);
+            Assert.Equal(381, ps.Printer_Win.SLPitch);
+        }
+
+        [Fact]
+        public void CommandRows_DuraSAfterDuraSR_ShowsItsCutters()
+        {
+            clsPageSetting ps = new clsPageSetting(false) { SelectPriType = enSelectPriType.Command, PrinterType = enPrinterType.RCL, PrinterName = "DURA-SR" };
+            using (frmPageSetting f = Open(ps, 0))
+            {
+                ListView lst = Ctl<ListView>(f, "lstPrinter");
+                lst.Items.Cast<ListViewItem>().First(x => x.Text == "DURA-SR").Selected = true;
+                Assert.False(Ctl<GroupBox>(f, "gbRclCutter").Visible);
+                lst.Items.Cast<ListViewItem>().First(x => x.Text == "DURA-S").Selected = true;
+                Ctl<UltraTabControl>(f, "utabPage").Tabs["PrinterSetting"].Selected = true;
+                Application.DoEvents();
+                Assert.True(Ctl<GroupBox>(f, "gbRclCutter").Visible);
+                Assert.True(Ctl<RadioButton>(f, "optRclCutter_4").Visible);
+            }
+        }
+
+        [Fact]
+        public void BackFeedAndCapture_WithAnEmptyPrinterList_AskForAPrinter_AndLeaveTheDialogUsable()
+        {
+            // The printer settings page of an SL printer with the reader on, its list empty (no TEC queue here)
+            clsPageSetting ps = new clsPageSetting(false) { SelectPriType = enSelectPriType.TECWin, PrinterName = "SL-400", BarRead = true };
+            using (frmPageSetting f = Open(ps, 2))
+            {
+                Assert.Empty(Ctl<ListView>(f, "lstPrinter").Items);
+                Assert.True(Ctl<Button>(f, "btnBackFeed").Visible);
+                Assert.Equal(1, Click(f, "btnBackFeed_Click"));
+                Assert.True(f.Enabled);
+                // the reader tab: Area1, then All shows the capture button
+                Ctl<UltraTabControl>(f, "utabPage").Tabs["ReaderSetting"].Selected = true;
+                Ctl<UltraTabControl>(f, "utabReader").Tabs[1].Selected = true;
+                Ctl<UltraTabControl>(f, "utabReader").Tabs[0].Selected = true;
+                Assert.True(Ctl<Button>(f, "btnCapture").Visible);
+                Assert.Equal(1, Click(f, "btnCapture_Click"));
+                Assert.True(f.Enabled);
             }
         }
 

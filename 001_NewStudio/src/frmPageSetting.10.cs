@@ -47,7 +47,7 @@ namespace New_Studio
 			//JAN
 			if (chkReadBar_00.Checked)
 			{
-				strBuff = SendCmd.GetPrinterData("WB" + i.ToString() + "=10\r");
+				strBuff = SendCmd.GetPrinterData("CODE" + i.ToString() + "=10\r");
 
 				// Multi-read is sent only when the master option is on and this code's count is
 				// above 1. Otherwise the slot gets 540. Every code below repeats this pattern.
@@ -444,7 +444,7 @@ namespace New_Studio
 			//もし設定されていないコードがあったら
 			if (cmbReaderType.SelectedIndex == 0)
 			{
-				if (i < 8)
+				if (i <= 8)
 				{
 					for (int j = i; j <= 8; j++)
 					{
@@ -999,13 +999,19 @@ namespace New_Studio
 		}
 
 		/// <summary>
-		/// Needs a selected printer row, because SelectedItems[0] throws when none is selected.
+		/// Needs a selected printer row; without one it asks for it and does nothing.
 		/// </summary>
 		private void btnCapture_Click(System.Object sender, System.EventArgs e)
 		{
 
 			string strBuff = "";
 			string strReadStatus = "";
+
+			if (lstPrinter.SelectedItems.Count == 0)
+			{
+				MessageBox.Show(this, strMessage[1], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 
 			this.Enabled = false;
 			Cursor.Current = Cursors.WaitCursor;

@@ -74,7 +74,7 @@ namespace New_Studio
 			g.FillRectangle(Brushes.LightGray, 0,iBottom, this.picBarImage.Width, this.picBarImage.Height);
 			g.FillRectangle(Brushes.LightGray, 0,iTop, iLeft, iBottom);
 			g.FillRectangle(Brushes.LightGray, iRight, iTop, this.picBarImage.Width, iBottom);
-			Pen Pen = new Pen(Color.Black, 1.0F);
+			Pen Pen = Pens.Black;
 			g.DrawRectangle(Pen, iLeft, iTop, iRight - iLeft, iBottom - iTop);
 		}
 
@@ -519,6 +519,12 @@ namespace New_Studio
 		{
 			string strStatus="";
 			string strStatus2="";
+
+			if(lstPrinter.SelectedItems.Count == 0)
+			{
+				MessageBox.Show(this, strMessage[1], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 
 			//マウスカーソルを砂時計ｶｰｿﾙに
 			this.Enabled=false;

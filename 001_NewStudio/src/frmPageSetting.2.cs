@@ -225,7 +225,7 @@ namespace New_Studio
 					classMyPage.LblPitch = clsTools.MPComv_ScrF((float)nudLabelPitch.Value);
 					classMyPage.Printer_Win.SLPitch = (int)(nudLabelPitch.Value * 10);
 					//用紙サイズ
-					if(classMyPage.UseUserPaper == true)
+					if(chkUserPaperSize.Checked == true)
 					{
 						classMyPage.UserPaperWidth = clsTools.MPComv_ScrF((float)numPaperWidth.Value);
 						classMyPage.UserPaperHeight = clsTools.MPComv_ScrF((float)numPaperHeight.Value);
@@ -246,11 +246,11 @@ namespace New_Studio
 					classMyPage.Position_L = clsTools.IPComv_ScrF((float)numPosiLeft.Value);
 					classMyPage.PosiSpace_TB = clsTools.IPComv_ScrF((float)numPosiSpaceTB.Value);
 					classMyPage.PosiSpace_LR = clsTools.IPComv_ScrF((float)numPosiSpaceLR.Value);
-					classMyPage.LblPitch = clsTools.IPComv_ScrF((int)nudLabelPitch.Value);
-					classMyPage.Printer_Win.SLPitch = (int)((clsTools.IMComv_Scr((int)nudLabelPitch.Value)) * 10);
+					classMyPage.LblPitch = clsTools.IPComv_ScrF((float)nudLabelPitch.Value);
+					classMyPage.Printer_Win.SLPitch = (int)((clsTools.IMComv_Scr((float)nudLabelPitch.Value)) * 10);
 
 					//用紙サイズ
-					if(classMyPage.UseUserPaper == true)
+					if(chkUserPaperSize.Checked == true)
 					{
 						classMyPage.UserPaperWidth = clsTools.IPComv_ScrF((float)numPaperWidth.Value);
 						classMyPage.UserPaperHeight = clsTools.IPComv_ScrF((float)numPaperHeight.Value);
@@ -595,6 +595,7 @@ namespace New_Studio
         classMyPage.Printer_Com_Rcl.KenshoMode = cmbRclSRMode.SelectedIndex;
         classMyPage.Printer_Com_Rcl.MultiVoid = cmbRclSRVoid.SelectedIndex;
         
+          j = (int)classMyPage.Printer_Com_Rcl.Func_PriMode;
 					if(classMyPage.Printer_Com_Rcl.RclPriType == enRclPriType.EVRINIX_R)
 					{
 						if(optRclPriModeR_1.Checked)
@@ -606,7 +607,6 @@ namespace New_Studio
 							classMyPage.Printer_Com_Rcl.Func_PriMode = 1;
 						}
 					}
-          j = (int)classMyPage.Printer_Com_Rcl.Func_PriMode;
           						
 					//通常値を保存しているもののみ保存しておく値に変換する
 					SetRclFuncCmbToData(iNowPrinterSelect, classMyPage);

@@ -205,6 +205,7 @@ namespace New_Studio
                             // forced to option 1. Every other slot hides option 4.
                             if (this.iNowPrinterSelect == 10)
                             {
+                                this.gbRclCutter.Visible = true;
                                 this.optRclCutter_4.Visible = true;
                                 this.optRclCutter_2.Text = this.strMessage[0x41];
                                 this.optRclCutter_3.Text = this.strMessage[0x42];
@@ -331,7 +332,7 @@ namespace New_Studio
                                 this.grpSiPaper.Visible = true;
                                 this.chkSIPaperType.Visible = true;
                                 this.grpSiPaper.Enabled = this.chkSIPaperType.Checked;
-                                this.chkSILabelNo.Enabled = true;
+                                this.chkSILabelNo.Visible = true;
                                 this.nudSILabelNo.Visible = this.chkSILabelNo.Checked;
                             }
                             else

@@ -409,7 +409,7 @@ namespace New_Studio
             {
                 return;
             }
-            Pen p = new Pen(Color.Black,1);
+            Pen p = Pens.Black;
             // When iDirection is 1, the width and height text fields are swapped. iDirection is
             // then reset to 0 so the swap happens once, and later repaints do not swap the fields
             // back.

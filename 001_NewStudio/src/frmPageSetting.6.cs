@@ -260,7 +260,7 @@ namespace New_Studio
 				else
 				{
 					clsPageSetting.LblHeight = clsTools.IPComv_ScrF((float)numLblHeight.Value);
-					clsPageSetting.LblPitch = clsTools.IPComv_ScrF((int)nudLabelPitch.Value);
+					clsPageSetting.LblPitch = clsTools.IPComv_ScrF((float)nudLabelPitch.Value);
 				}
 				// The form is disabled while the printer works so the user cannot start a second
 				// measurement or change settings mid-run. It is enabled again at the end on every
@@ -319,6 +319,7 @@ namespace New_Studio
 				}
 				case -10:
 				{
+					clsTrAPI2.Dispose();
 					clsTrAPI clsTrAPI = new clsTrAPI(lblPrinter_Page.Text);
 					clsTrAPI.SendSFApCommand(clsPageSetting, 0);
 					while (!clsTrAPI.bGetStatus)
@@ -396,6 +397,7 @@ namespace New_Studio
 			// uses.
 			if (clsTrAPI2.iSFFncRet == -10)
 			{
+				clsTrAPI2.Dispose();
 				clsTrAPI clsTrAPI = new clsTrAPI(lblPrinter_Page.Text);
 				clsTrAPI.SFStatusChk();
 				while (!clsTrAPI.bGetStatus)

@@ -155,12 +155,11 @@ namespace New_Studio
 			int iSTHeight = 0;
 
 			//取得範囲の決定
-			float fZoom = 1280 / (float) this.picBarImage.Width;
 			
-			iStartX = (int) System.Math.Round(((float) this.nudReadL.Value * fZoom));
-			iStartY = (int) System.Math.Round(((float) this.nudReadT.Value * fZoom));
-			iSTWidth = (int) System.Math.Round(((float) (this.nudReadR.Value - this.nudReadL.Value) * fZoom));
-			iSTHeight = (int) System.Math.Round(((float) (this.nudReadB.Value - this.nudReadT.Value) * fZoom));
+			iStartX = (int) this.nudReadL.Value;
+			iStartY = (int) this.nudReadT.Value;
+			iSTWidth = (int) (this.nudReadR.Value - this.nudReadL.Value);
+			iSTHeight = (int) (this.nudReadB.Value - this.nudReadT.Value);
 			
 			// CAPMODE is sent only for a positive width and height, but the completion message is
 			// shown either way.
@@ -288,6 +287,7 @@ namespace New_Studio
 			if (bmReaderImage != null) {
 				Graphics myGraphics = this.picBarImage.CreateGraphics();
 				myGraphics.DrawImage(bmReaderImage, 0, 0, this.picBarImage.Width, this.picBarImage.Height);
+				myGraphics.Dispose();
 			} else {
 				this.picDraw(poDownLocation, poNowMouseMove);
 			}

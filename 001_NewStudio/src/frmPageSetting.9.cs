@@ -728,10 +728,10 @@ namespace New_Studio
             // 残りをクリア
             if (this.cmbReaderType.SelectedIndex == 0)
             {
-                if (i < 8)
+                if (i <= 8)
                 {
                     // Unused 620B slots from i up to 8 get code 00. With three types chosen, i is
-                    // 4 and slots 4 to 8 are cleared. When i is exactly 8 the loop is not entered.
+                    // 4 and slots 4 to 8 are cleared; with seven, only slot 8.
                     for (int j = i; j <= 8; j++)
                     {
                         strSendString = cSend.GetPrinterData("CODE" + j + "=00\r", false);      // MOD 2014/09/19
@@ -761,7 +761,7 @@ namespace New_Studio
             else if (this.cmbReaderType.SelectedIndex == 2)  
             {
                 // 218
-                if (i < 3)
+                if (i <= 3)
                 {
                     // The 218 uses slots 0 to 3 and fills the unused ones with code 7. With one
                     // type chosen, i is 1 and CODE1=7 to CODE3=7 are sent.
@@ -774,7 +774,7 @@ namespace New_Studio
             else if (this.cmbReaderType.SelectedIndex == 3)
             {
                 // 333
-                if (i < 7)
+                if (i <= 7)
                 {
                     // The 333 uses slots 0 to 7 and pads the unused ones the same way with code 7.
                     for (int j = i; j <= 7; j++)
