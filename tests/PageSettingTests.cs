@@ -18,6 +18,9 @@ namespace Tests
     /// </summary>
     public class PageSettingTests
     {
+        // Each test starts in mm, whatever unit the user's own settings file left in clsOption
+        public PageSettingTests() { clsOption.UnitCode = 0; }
+
         static float MM(float f) { return clsTools.MPComv_ScrF(f); }
 
         static T Ctl<T>(frmPageSetting f, string sName)
