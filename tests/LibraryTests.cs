@@ -62,9 +62,9 @@ namespace Tests
             // The first run on a machine has no HKCU\Software\LabelStudioN yet: the constructor writes it, then reads it
             Hashtable htReg = new Hashtable();
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\LabelStudioN"))
-                foreach (string sName in key.GetValueNames())
+                foreach (string sName in key?.GetValueNames() ?? new string[0])
                     htReg[sName] = key.GetValue(sName);
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\LabelStudioN");
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\LabelStudioN", false);
             try
             {
                 Assert.Equal(New_Studio.clsTools.GetAppPath(), new LabelStudio().GetInstallPath());
