@@ -7,7 +7,7 @@ using System.Windows.Forms.VisualStyles;
 namespace New_Studio
 {
 	/// <summary>
-	///_4_印刷設定
+	/// 印刷設定
 	/// </summary>
 	internal partial class frmPageSetting : System.Windows.Forms.Form
 	{
