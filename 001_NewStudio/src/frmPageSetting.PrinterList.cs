@@ -29,7 +29,7 @@ namespace New_Studio
             // needs.
             this.utabPage.Tabs["LocalSetting"].Visible = false;
             this.utabPage.Tabs["RclSetting"].Visible = false;
-            this.utabPage.Tabs["PrinterSetting"].Text = this.strMessage[0x43];
+            this.utabPage.Tabs["PrinterSetting"].Text = this.strMessage[67];
             this.gbCommSetting.Visible = false;
             this.txtIPAdress.Visible = false;
             this.lblIPAdress.Visible = false;
@@ -106,7 +106,7 @@ namespace New_Studio
                         // command) take the next branch.
                         if (this.optPriType_4.Checked && (this.iNowPrinterSelect > 2))
                         {
-                            this.utabPage.Tabs["PrinterSetting"].Text = this.strMessage[0x3b];
+                            this.utabPage.Tabs["PrinterSetting"].Text = this.strMessage[59];
                             // The DURA models start at slot 3, so subtracting 3 makes slot 3 enum
                             // value 0. Adding or reordering command slots shifts this mapping.
                             switch (((enRclPriType) (this.iNowPrinterSelect - 3)))
@@ -207,8 +207,8 @@ namespace New_Studio
                             {
                                 this.gbRclCutter.Visible = true;
                                 this.optRclCutter_4.Visible = true;
-                                this.optRclCutter_2.Text = this.strMessage[0x41];
-                                this.optRclCutter_3.Text = this.strMessage[0x42];
+                                this.optRclCutter_2.Text = this.strMessage[65];
+                                this.optRclCutter_3.Text = this.strMessage[66];
                             }
                             else if ((this.iNowPrinterSelect == 3) || (this.iNowPrinterSelect == 11))
                             {
@@ -220,7 +220,7 @@ namespace New_Studio
                                 this.gbRclCutter.Visible = true;
                                 this.optRclCutter_4.Visible = false;
                                 this.optRclCutter_2.Text = this.strMessage[60];
-                                this.optRclCutter_3.Text = this.strMessage[0x3d];
+                                this.optRclCutter_3.Text = this.strMessage[61];
                                 // A hidden option 4 must not stay selected, so the choice falls
                                 // back to option 1.
                                 if (this.optRclCutter_4.Checked)
@@ -284,9 +284,9 @@ namespace New_Studio
                             this.chkSLJobDivision.Visible = false;
                             this.grpSLStatusChk.Visible = false;
                             // Command rows use the plain speed and density captions. The driver
-                            // branch appends strMessage[0x89] to both.
-                            this.chkSLSpeed.Text = this.strMessage[0x34];
-                            this.chkSLDensity.Text = this.strMessage[0x36];
+                            // branch appends strMessage[137] to both.
+                            this.chkSLSpeed.Text = this.strMessage[52];
+                            this.chkSLDensity.Text = this.strMessage[54];
                             this.chkSICutPosi.Visible = true;
                             this.tbarSICutPosi.Visible = this.chkSICutPosi.Checked;
                             this.lblSICutPosi.Visible = this.chkSICutPosi.Checked;
@@ -303,7 +303,7 @@ namespace New_Studio
                                 this.tbarSLDensity.Maximum = 100;
                                 this.chkSIPaperType.Visible = true;
                                 this.chkSLDivision.Checked = false;
-                                this.chkSLLastCut.Text = this.strMessage[0x90];
+                                this.chkSLLastCut.Text = this.strMessage[144];
                                 this.grpSiPaper.Visible = true;
                                 this.grpSiPaper.Enabled = this.chkSIPaperType.Checked;
                                 this.chkSILabelNo.Visible = true;
@@ -313,7 +313,7 @@ namespace New_Studio
                             {
                                 this.tbarSLDensity.Maximum = 120;
                                 this.chkSIPaperType.Visible = false;
-                                this.chkSLLastCut.Text = this.strMessage[0x90];
+                                this.chkSLLastCut.Text = this.strMessage[144];
                                 this.grpSiPaper.Visible = false;
                                 this.grpSiPaper.Enabled = false;
                                 this.chkSILabelNo.Visible = false;
@@ -399,8 +399,8 @@ namespace New_Studio
                             }
                             this.chkSLJobDivision.Visible = true;
                             this.grpSLStatusChk.Visible = true;
-                            this.chkSLSpeed.Text = this.strMessage[0x34] + this.strMessage[0x89];
-                            this.chkSLDensity.Text = this.strMessage[0x36] + this.strMessage[0x89];
+                            this.chkSLSpeed.Text = this.strMessage[52] + this.strMessage[137];
+                            this.chkSLDensity.Text = this.strMessage[54] + this.strMessage[137];
                             this.chkSICutPosi.Visible = true;
                             this.tbarSICutPosi.Visible = this.chkSICutPosi.Checked;
                             this.lblSICutPosi.Visible = this.chkSICutPosi.Checked;
@@ -414,7 +414,7 @@ namespace New_Studio
                                 this.tbarSLDensity.Maximum = 100;
                                 this.chkSIPaperType.Visible = true;
                                 this.chkSLDivision.Checked = false;
-                                this.chkSLLastCut.Text = this.strMessage[0x90];
+                                this.chkSLLastCut.Text = this.strMessage[144];
                                 this.grpSiPaper.Visible = true;
                                 this.grpSiPaper.Enabled = this.chkSIPaperType.Checked;
                                 this.chkSILabelNo.Visible = true;
@@ -426,7 +426,7 @@ namespace New_Studio
                                 this.chkSIPaperType.Visible = false;
                                 // Only SL drivers add the driver version note to the last-cut
                                 // caption; SI and command rows show the plain text.
-                                this.chkSLLastCut.Text = this.strMessage[0x90] + "(Driver 3.63.2141C～)";
+                                this.chkSLLastCut.Text = this.strMessage[144] + "(Driver 3.63.2141C～)";
                                 this.grpSiPaper.Visible = false;
                                 this.chkSILabelNo.Visible = false;
                                 this.nudSILabelNo.Visible = false;
@@ -533,7 +533,7 @@ namespace New_Studio
                         this.Printer.Text = this.strMessage[7];
                         break;
                 }
-                this.Job.Text = this.strMessage[0x84];
+                this.Job.Text = this.strMessage[132];
                 this.lstPrinter.Refresh();
                 this.lstPrinter.Items.Clear();
                 if (iSetType == 2)
@@ -565,7 +565,7 @@ namespace New_Studio
                 }
                 else if (iSetType == 3)
                 {
-                    this.Job.Text = this.strMessage[0x85];
+                    this.Job.Text = this.strMessage[133];
                     int num2 = 0;
                     string[] strArray2 = new string[10];
                     // Each settings entry is one slot, and num2 counts slots, including slot 1,
@@ -962,7 +962,7 @@ namespace New_Studio
             // caption.
             if (this.optLSizeType_1.Checked)
             {
-                this.lblWidth_3.Text = this.strMessage[0x8a];
+                this.lblWidth_3.Text = this.strMessage[138];
                 this.lblLength_3.Visible = true;
                 this.lblUnit_06.Visible = true;
                 this.label13.Visible = true;
@@ -970,7 +970,7 @@ namespace New_Studio
             }
             else
             {
-                this.lblWidth_3.Text = this.strMessage[0x8b];
+                this.lblWidth_3.Text = this.strMessage[139];
                 this.lblLength_3.Visible = false;
                 this.lblUnit_06.Visible = false;
                 this.label13.Visible = false;
