@@ -24,24 +24,24 @@ namespace New_Studio
 		private void btnDelJob_Click(object sender, EventArgs e)
 		{
 			clsPrinter_Win.DeleteJob(sNowPrinterName);
-			int num = 0;
+			int iSetType = 0;
 			if (optPriType_1.Checked)
 			{
-				num = 0;
+				iSetType = 0;
 			}
 			else if (optPriType_2.Checked)
 			{
-				num = 1;
+				iSetType = 1;
 			}
 			else if (optPriType_3.Checked)
 			{
-				num = 2;
+				iSetType = 2;
 			}
 			else
 			{
-				num = 3;
+				iSetType = 3;
 			}
-			SetPrinterView(num, sNowPrinterName);
+			SetPrinterView(iSetType, sNowPrinterName);
 		}
 
 		private void chkSLPriEnd_CheckedChanged(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace New_Studio
 		/// </summary>
 		private void btnSokutei_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool bOffline = false;
 			if (lstPrinter.SelectedItems[0].SubItems[1].Text.IndexOf("FILE") > -1)
 			{
 				MessageBox.Show(this, strMessage[31], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -235,64 +235,64 @@ namespace New_Studio
 					return;
 				}
 			}
-			clsPageSetting clsPageSetting = new clsPageSetting(false);
+			clsPageSetting printSet_tmp = new clsPageSetting(false);
 			// Status is checked first, and only 0 lets the measurement go ahead. -1 means the
 			// printer went offline during the check, and any other value has already been shown to
 			// the user as an error.
 			int num = SFStatusChk();
 			if (num == 0)
 			{
-				clsPageSetting.Printer_Win.SFPHansoMode = cmbSFPHanso.SelectedIndex;
-				clsPageSetting.Printer_Win.SFPSensorType = cmbSFSensor.SelectedIndex;
+				printSet_tmp.Printer_Win.SFPHansoMode = cmbSFPHanso.SelectedIndex;
+				printSet_tmp.Printer_Win.SFPSensorType = cmbSFSensor.SelectedIndex;
 				// Speed is fixed at 1 for the measurement feed, no matter what the speed scroll
 				// bar shows.
-				clsPageSetting.Printer_Win.SFSpeed = 1;
+				printSet_tmp.Printer_Win.SFSpeed = 1;
 				// This inch conversion is always overwritten by the unit branch below, so the
 				// value that counts is the one chosen by clsOption.UnitCode.
-				clsPageSetting.LblPitch = clsTools.IPComv_ScrF((int)nudLabelPitch.Value);
+				printSet_tmp.LblPitch = clsTools.IPComv_ScrF((int)nudLabelPitch.Value);
 				ListViewItem listViewItem = lstPrinter.SelectedItems[0];
-				clsPageSetting.PrinterDPI = clsTools.Parse_int(listViewItem.SubItems[3].Text);
+				printSet_tmp.PrinterDPI = clsTools.Parse_int(listViewItem.SubItems[3].Text);
 				if (clsOption.UnitCode == 0)
 				{
-					clsPageSetting.LblHeight = clsTools.MPComv_ScrF((float)numLblHeight.Value);
-					clsPageSetting.LblPitch = clsTools.MPComv_ScrF((float)nudLabelPitch.Value);
+					printSet_tmp.LblHeight = clsTools.MPComv_ScrF((float)numLblHeight.Value);
+					printSet_tmp.LblPitch = clsTools.MPComv_ScrF((float)nudLabelPitch.Value);
 				}
 				else
 				{
-					clsPageSetting.LblHeight = clsTools.IPComv_ScrF((float)numLblHeight.Value);
-					clsPageSetting.LblPitch = clsTools.IPComv_ScrF((float)nudLabelPitch.Value);
+					printSet_tmp.LblHeight = clsTools.IPComv_ScrF((float)numLblHeight.Value);
+					printSet_tmp.LblPitch = clsTools.IPComv_ScrF((float)nudLabelPitch.Value);
 				}
 				// The form is disabled while the printer works so the user cannot start a second
 				// measurement or change settings mid-run. It is enabled again at the end on every
 				// path that gets this far, including a nonzero status.
 				Enabled = false;
-				clsTrAPI2 clsTrAPI2 = new clsTrAPI2(lblPrinter_Page.Text);
+				clsTrAPI2 myTrAPI2 = new clsTrAPI2(lblPrinter_Page.Text);
 				// The printer is driven through clsTrAPI2 unless that object reports -10, in which
 				// case clsTrAPI is used. Both branches run the same send, poll, store and release
 				// sequence, so a change to one branch must be made in the other too.
-				switch (clsTrAPI2.iSFFncRet)
+				switch (myTrAPI2.iSFFncRet)
 				{
 				default:
 				{
-					clsTrAPI2.SendSFApCommand(clsPageSetting, 0);
+					myTrAPI2.SendSFApCommand(printSet_tmp, 0);
 					// The loop pumps messages until the printer reports status, and it only leaves
 					// early if the printer goes offline. If the printer stays online and never
 					// answers, the dialog stays disabled and this loop keeps spinning.
-					while (!clsTrAPI2.bGetStatus)
+					while (!myTrAPI2.bGetStatus)
 					{
 						Application.DoEvents();
 						printerInf = clsPrinter_Win.GetPrinterInf(lblPrinter_Page.Text);
 						if (printerInf.Offline)
 						{
 							MessageBox.Show(this, strMessage[19], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-							flag = true;
+							bOffline = true;
 							break;
 						}
 					}
 					// Results are applied only when the printer returned 0 and the wait did not
 					// end on offline. On any other outcome the form values and the file stay
 					// unchanged, but the API object is still released.
-					if (clsTrAPI2.iSFRet == 0 && !flag)
+					if (myTrAPI2.iSFRet == 0 && !bOffline)
 					{
 						if (chkSFSokuteiUpdate.Checked)
 						{
@@ -302,56 +302,56 @@ namespace New_Studio
 								// with the printer DPI to millimetres, or to inches in the other
 								// unit branch. It is then raised to at least 0.1, which keeps a
 								// zero reading off the pitch control.
-								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PMComv_PF(clsTrAPI2.iRetlblPitch, clsPageSetting.PrinterDPI), 0.1f);
+								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PMComv_PF(myTrAPI2.iRetlblPitch, printSet_tmp.PrinterDPI), 0.1f);
 							}
 							else
 							{
-								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PIComv_PF(clsTrAPI2.iRetlblPitch, clsPageSetting.PrinterDPI), 0.1f);
+								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PIComv_PF(myTrAPI2.iRetlblPitch, printSet_tmp.PrinterDPI), 0.1f);
 							}
 						}
-						classMyPage.Printer_Win.SFvth = clsTrAPI2.iRetVth;
-						classMyPage.Printer_Win.SFvtl = clsTrAPI2.iRetVtl;
+						classMyPage.Printer_Win.SFvth = myTrAPI2.iRetVth;
+						classMyPage.Printer_Win.SFvtl = myTrAPI2.iRetVtl;
 						clsFile.SokuteiSave(classMyPage.NowFilePath, classMyPage);
 					}
-					clsTrAPI2.ReleaseTric();
-					clsTrAPI2.Dispose();
+					myTrAPI2.ReleaseTric();
+					myTrAPI2.Dispose();
 					break;
 				}
 				case -10:
 				{
-					clsTrAPI2.Dispose();
-					clsTrAPI clsTrAPI = new clsTrAPI(lblPrinter_Page.Text);
-					clsTrAPI.SendSFApCommand(clsPageSetting, 0);
-					while (!clsTrAPI.bGetStatus)
+					myTrAPI2.Dispose();
+					clsTrAPI myTrAPI = new clsTrAPI(lblPrinter_Page.Text);
+					myTrAPI.SendSFApCommand(printSet_tmp, 0);
+					while (!myTrAPI.bGetStatus)
 					{
 						Application.DoEvents();
 						printerInf = clsPrinter_Win.GetPrinterInf(lblPrinter_Page.Text);
 						if (printerInf.Offline)
 						{
 							MessageBox.Show(this, strMessage[19], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-							flag = true;
+							bOffline = true;
 							break;
 						}
 					}
-					if (clsTrAPI.iSFRet == 0 && !flag)
+					if (myTrAPI.iSFRet == 0 && !bOffline)
 					{
 						if (chkSFSokuteiUpdate.Checked)
 						{
 							if (clsOption.UnitCode == 0)
 							{
-								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PMComv_PF(clsTrAPI.iRetlblPitch, clsPageSetting.PrinterDPI), 0.1f);
+								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PMComv_PF(myTrAPI.iRetlblPitch, printSet_tmp.PrinterDPI), 0.1f);
 							}
 							else
 							{
-								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PIComv_PF(clsTrAPI.iRetlblPitch, clsPageSetting.PrinterDPI), 0.1f);
+								nudLabelPitch.Value = (decimal)clsTools.MinLimit(clsTools.PIComv_PF(myTrAPI.iRetlblPitch, printSet_tmp.PrinterDPI), 0.1f);
 							}
 						}
-						classMyPage.Printer_Win.SFvth = clsTrAPI.iRetVth;
-						classMyPage.Printer_Win.SFvtl = clsTrAPI.iRetVtl;
+						classMyPage.Printer_Win.SFvth = myTrAPI.iRetVth;
+						classMyPage.Printer_Win.SFvtl = myTrAPI.iRetVtl;
 						clsFile.SokuteiSave(classMyPage.NowFilePath, classMyPage);
 					}
-					clsTrAPI.ReleaseTric();
-					clsTrAPI.Dispose();
+					myTrAPI.ReleaseTric();
+					myTrAPI.Dispose();
 					break;
 				}
 				}
@@ -391,16 +391,16 @@ namespace New_Studio
 		/// </summary>
 		private int SFStatusChk()
 		{
-			int num = 0;
-			clsTrAPI2 clsTrAPI2 = new clsTrAPI2(lblPrinter_Page.Text);
+			int iRet = 0;
+			clsTrAPI2 myTrAPI2 = new clsTrAPI2(lblPrinter_Page.Text);
 			// -10 from clsTrAPI2 selects clsTrAPI for this printer, the same rule btnSokutei_Click
 			// uses.
-			if (clsTrAPI2.iSFFncRet == -10)
+			if (myTrAPI2.iSFFncRet == -10)
 			{
-				clsTrAPI2.Dispose();
-				clsTrAPI clsTrAPI = new clsTrAPI(lblPrinter_Page.Text);
-				clsTrAPI.SFStatusChk();
-				while (!clsTrAPI.bGetStatus)
+				myTrAPI2.Dispose();
+				clsTrAPI myTrAPI = new clsTrAPI(lblPrinter_Page.Text);
+				myTrAPI.SFStatusChk();
+				while (!myTrAPI.bGetStatus)
 				{
 					Application.DoEvents();
 					clsRetPrinterData printerInf = clsPrinter_Win.GetPrinterInf(lblPrinter_Page.Text);
@@ -409,33 +409,33 @@ namespace New_Studio
 						MessageBox.Show(this, strMessage[19], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						// On the offline exit the object is disposed without ReleaseTric, unlike
 						// the normal path.
-						clsTrAPI.Dispose();
+						myTrAPI.Dispose();
 						return -1;
 					}
 				}
-				num = clsTrAPI.iSFRet;
-				clsTrAPI.ReleaseTric();
-				clsTrAPI.Dispose();
+				iRet = myTrAPI.iSFRet;
+				myTrAPI.ReleaseTric();
+				myTrAPI.Dispose();
 			}
 			else
 			{
-				clsTrAPI2.SFStatusChk();
-				while (!clsTrAPI2.bGetStatus)
+				myTrAPI2.SFStatusChk();
+				while (!myTrAPI2.bGetStatus)
 				{
 					Application.DoEvents();
-					clsRetPrinterData printerInf2 = clsPrinter_Win.GetPrinterInf(lblPrinter_Page.Text);
-					if (printerInf2.Offline)
+					clsRetPrinterData printerInf = clsPrinter_Win.GetPrinterInf(lblPrinter_Page.Text);
+					if (printerInf.Offline)
 					{
 						MessageBox.Show(this, strMessage[19], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-						clsTrAPI2.Dispose();
+						myTrAPI2.Dispose();
 						return -1;
 					}
 				}
-				num = clsTrAPI2.iSFRet;
-				clsTrAPI2.ReleaseTric();
-				clsTrAPI2.Dispose();
+				iRet = myTrAPI2.iSFRet;
+				myTrAPI2.ReleaseTric();
+				myTrAPI2.Dispose();
 			}
-			switch (num)
+			switch (iRet)
 			{
 			case -101:
 				MessageBox.Show(this, clsMessage.gMessage[71], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -521,7 +521,7 @@ namespace New_Studio
 				MessageBox.Show(this, clsMessage.gMessage[70], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				break;
 			}
-			return num;
+			return iRet;
 		}
 
 		/// <summary>

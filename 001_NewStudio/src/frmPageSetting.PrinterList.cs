@@ -538,37 +538,37 @@ namespace New_Studio
                 this.lstPrinter.Items.Clear();
                 if (iSetType == 2)
                 {
-                    string[] strArray = new string[] { " SL-400", "", "", "406" };
-                    ListViewItem item = new ListViewItem(strArray);
+                    string[] items = new string[] { " SL-400", "", "", "406" };
+                    ListViewItem item = new ListViewItem(items);
                     this.lstPrinter.Items.Add(item);
                     this.lstPrinter.Items[0].ImageIndex = 0;
-                    strArray[0] = " SI-600";
-                    strArray[3] = "610";
-                    item = new ListViewItem(strArray);
+                    items[0] = " SI-600";
+                    items[3] = "610";
+                    item = new ListViewItem(items);
                     this.lstPrinter.Items.Add(item);
                     this.lstPrinter.Items[1].ImageIndex = 6;
-                    strArray[0] = " SF-600";
-                    strArray[3] = "600";
-                    item = new ListViewItem(strArray);
+                    items[0] = " SF-600";
+                    items[3] = "600";
+                    item = new ListViewItem(items);
                     this.lstPrinter.Items.Add(item);
                     this.lstPrinter.Items[2].ImageIndex = 1;
-                    strArray[0] = " SW";
-                    strArray[3] = "400";
-                    item = new ListViewItem(strArray);
+                    items[0] = " SW";
+                    items[3] = "400";
+                    item = new ListViewItem(items);
                     this.lstPrinter.Items.Add(item);
                     this.lstPrinter.Items[3].ImageIndex = 2;
-                    strArray[0] = " SW-600";
-                    strArray[3] = "600";
-                    item = new ListViewItem(strArray);
+                    items[0] = " SW-600";
+                    items[3] = "600";
+                    item = new ListViewItem(items);
                     this.lstPrinter.Items.Add(item);
                     this.lstPrinter.Items[4].ImageIndex = 2;
                 }
                 else if (iSetType == 3)
                 {
                     this.Job.Text = this.strMessage[133];
-                    int num2 = 0;
-                    string[] strArray2 = new string[10];
-                    // Each settings entry is one slot, and num2 counts slots, including slot 1,
+                    int iSlot = 0;
+                    string[] items = new string[10];
+                    // Each settings entry is one slot, and iSlot counts slots, including slot 1,
                     // which gets no row.
                     foreach (clsSendCommand command in this.classMyPage.SendSettingsList)
                     {
@@ -577,149 +577,149 @@ namespace New_Studio
                             // The port text follows the send type: 0 USB, 2 parallel, 3 LAN,
                             // anything else serial with its baud rate in column 4. The selection
                             // handler looks for "COM" and "LAN" in this column.
-                            strArray2[1] = "USB00" + command.PortNo;
-                            strArray2[4] = "";
+                            items[1] = "USB00" + command.PortNo;
+                            items[4] = "";
                         }
                         else if (command.SendType == 2)
                         {
-                            strArray2[1] = "LPT1";
-                            strArray2[4] = "";
+                            items[1] = "LPT1";
+                            items[4] = "";
                         }
                         else if (command.SendType == 3)
                         {
-                            strArray2[1] = "LAN";
-                            strArray2[4] = "";
+                            items[1] = "LAN";
+                            items[4] = "";
                         }
                         else
                         {
-                            strArray2[1] = "COM" + command.PortNo;
-                            strArray2[4] = command.Baudorate.ToString();
+                            items[1] = "COM" + command.PortNo;
+                            items[4] = command.Baudorate.ToString();
                         }
-                        strArray2[5] = command.DataBits.ToString();
-                        strArray2[6] = command.StopBits.ToString();
-                        strArray2[7] = command.Parity.ToString();
-                        strArray2[8] = command.Handshake.ToString();
+                        items[5] = command.DataBits.ToString();
+                        items[6] = command.StopBits.ToString();
+                        items[7] = command.Parity.ToString();
+                        items[8] = command.Handshake.ToString();
                         // Column 9 holds the IP address for every send type, but only LAN rows
                         // show it.
-                        strArray2[9] = command.IPAdress;
-                        switch (num2)
+                        items[9] = command.IPAdress;
+                        switch (iSlot)
                         {
                             case 0:
-                                strArray2[0] = "SL-400(Command)";
-                                strArray2[3] = "406";
+                                items[0] = "SL-400(Command)";
+                                items[3] = "406";
                                 break;
 
                             case 2:
-                                strArray2[0] = "SI-600(Command)";
-                                strArray2[3] = "610";
+                                items[0] = "SI-600(Command)";
+                                items[3] = "610";
                                 break;
 
                             case 3:
-                                strArray2[0] = "DURA-SR";
-                                strArray2[3] = "400";
+                                items[0] = "DURA-SR";
+                                items[3] = "400";
                                 break;
 
                             case 4:
-                                strArray2[0] = "DURA-SRs";
-                                strArray2[3] = "400";
+                                items[0] = "DURA-SRs";
+                                items[3] = "400";
                                 break;
 
                             case 5:
-                                strArray2[0] = "DURA-LP5320";
-                                strArray2[3] = "300";
+                                items[0] = "DURA-LP5320";
+                                items[3] = "300";
                                 break;
 
                             case 6:
-                                strArray2[0] = "DURA-LSP5300";
-                                strArray2[3] = "300";
+                                items[0] = "DURA-LSP5300";
+                                items[3] = "300";
                                 break;
 
                             case 7:
-                                strArray2[0] = "DURA-LSP5310";
-                                strArray2[3] = "300";
+                                items[0] = "DURA-LSP5310";
+                                items[3] = "300";
                                 break;
 
                             case 8:
-                                strArray2[0] = "DURA-R";
-                                strArray2[3] = "200";
+                                items[0] = "DURA-R";
+                                items[3] = "200";
                                 break;
 
                             case 9:
-                                strArray2[0] = "DURA-SG";
-                                strArray2[3] = "193";
+                                items[0] = "DURA-SG";
+                                items[3] = "193";
                                 break;
 
                             case 10:
-                                strArray2[0] = "DURA-S";
-                                strArray2[3] = "200";
+                                items[0] = "DURA-S";
+                                items[3] = "200";
                                 break;
 
                             case 11:
-                                strArray2[0] = "DURA-SR(RSS)";
-                                strArray2[3] = "400";
+                                items[0] = "DURA-SR(RSS)";
+                                items[3] = "400";
                                 break;
 
                             case 12:
-                                strArray2[0] = "DURA-SRs(RSS)";
-                                strArray2[3] = "400";
+                                items[0] = "DURA-SRs(RSS)";
+                                items[3] = "400";
                                 break;
                         }
                         // Slot 1 gets no row even though its settings are read. From slot 2 on,
                         // the row index therefore runs one behind the slot, which is why the
                         // selection handler adds one.
-                        if ((num2 > 1) || (num2 == 0))
+                        if ((iSlot > 1) || (iSlot == 0))
                         {
-                            ListViewItem item2 = new ListViewItem(strArray2);
-                            this.lstPrinter.Items.Add(item2);
+                            ListViewItem item = new ListViewItem(items);
+                            this.lstPrinter.Items.Add(item);
                         }
-                        switch (num2)
+                        switch (iSlot)
                         {
                             case 0:
-                                this.lstPrinter.Items[num2].ImageIndex = 0;
+                                this.lstPrinter.Items[iSlot].ImageIndex = 0;
                                 break;
 
                             case 1:
                                 break;
 
                             case 2:
-                                // From slot 2 on, the row is num2 - 1 because slot 1 added no row.
-                                // Using num2 here would mark the wrong row or run past the last
+                                // From slot 2 on, the row is iSlot - 1 because slot 1 added no row.
+                                // Using iSlot here would mark the wrong row or run past the last
                                 // one.
-                                this.lstPrinter.Items[num2 - 1].ImageIndex = 6;
+                                this.lstPrinter.Items[iSlot - 1].ImageIndex = 6;
                                 break;
 
                             case 5:
                             case 6:
                             case 7:
-                                this.lstPrinter.Items[num2 - 1].ImageIndex = 5;
+                                this.lstPrinter.Items[iSlot - 1].ImageIndex = 5;
                                 break;
 
                             default:
-                                this.lstPrinter.Items[num2 - 1].ImageIndex = 2;
+                                this.lstPrinter.Items[iSlot - 1].ImageIndex = 2;
                                 break;
                         }
-                        num2++;
+                        iSlot++;
                     }
                 }
                 else
                 {
-                    bool flag = false;
-                    foreach (string str2 in PrinterSettings.InstalledPrinters)
+                    bool bAdd = false;
+                    foreach (string sPrinterName in PrinterSettings.InstalledPrinters)
                     {
-                        clsRetPrinterData data = clsPrinter_Win.GetPrinterInf(str2);
+                        clsRetPrinterData data = clsPrinter_Win.GetPrinterInf(sPrinterName);
                         if ((iSetType == 0) && (data.DriverName.IndexOf(this.TorvevexName) > -1))
                         {
-                            flag = true;
+                            bAdd = true;
                         }
                         else if ((iSetType == 1) && (data.DriverName.IndexOf(this.TorvevexName) < 0))
                         {
-                            flag = true;
+                            bAdd = true;
                         }
                         else
                         {
-                            flag = false;
+                            bAdd = false;
                         }
-                        if (flag)
+                        if (bAdd)
                         {
                             if (data.Offline)
                             {
@@ -729,7 +729,7 @@ namespace New_Studio
                             {
                                 sStatus = this.strMessage[3];
                             }
-                            string[] items = new string[] { str2, data.PortName, sStatus, data.Dpi.ToString(), data.JobCnt.ToString() };
+                            string[] items = new string[] { sPrinterName, data.PortName, sStatus, data.Dpi.ToString(), data.JobCnt.ToString() };
                             this.lstPrinter.Items.Add(new ListViewItem(items));
                             // Icons: 0 SL, 6 SI or BP, 1 SF, 2 SW, 3 other network queues, 4
                             // anything else. Command rows also use 5 for slots 5 to 7.
@@ -765,7 +765,7 @@ namespace New_Studio
                 }
                 if (this.lstPrinter.Items.Count > 0)
                 {
-                    bool flag2 = false;
+                    bool bFound = false;
                     // Row 0 is selected first and stays selected when neither name below is found.
                     this.lstPrinter.Items[0].Selected = true;
                     // The first pass looks for sSelectName. The second pass looks for the system
@@ -780,16 +780,16 @@ namespace New_Studio
                                 this.lstPrinter.Items[0].Selected = false;
                                 this.lstPrinter.Items[iCnt].Selected = true;
                                 this.lstPrinter.Items[iCnt].EnsureVisible();
-                                flag2 = true;
+                                bFound = true;
                                 break;
                             }
                             iCnt++;
                         }
-                        if (flag2)
+                        if (bFound)
                         {
                             break;
                         }
-                        if (!flag2)
+                        if (!bFound)
                         {
                             PrinterSettings settings = new PrinterSettings();
                             sSelectName = settings.PrinterName;
