@@ -228,8 +228,7 @@ namespace New_Studio
 			}
 			if (lstPrinter.SelectedItems[0].SubItems[1].Text.IndexOf("USB") > -1)
 			{
-				bool flag2 = clsUsb.UsbConnectChk(lstPrinter.SelectedItems[0].SubItems[1].Text);
-				if (!flag2)
+				if (!clsUsb.UsbConnectChk(lstPrinter.SelectedItems[0].SubItems[1].Text))
 				{
 					MessageBox.Show(this, "USB" + strMessage[5], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
@@ -239,8 +238,7 @@ namespace New_Studio
 			// Status is checked first, and only 0 lets the measurement go ahead. -1 means the
 			// printer went offline during the check, and any other value has already been shown to
 			// the user as an error.
-			int num = SFStatusChk();
-			if (num == 0)
+			if (SFStatusChk() == 0)
 			{
 				printSet_tmp.Printer_Win.SFPHansoMode = cmbSFPHanso.SelectedIndex;
 				printSet_tmp.Printer_Win.SFPSensorType = cmbSFSensor.SelectedIndex;
