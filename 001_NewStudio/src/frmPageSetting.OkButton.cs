@@ -355,9 +355,9 @@ namespace New_Studio
 				//SL-NX設定情報格納
 				classMyPage.Printer_Win.SLPitchChk = chkSLPitch.Checked;
 				classMyPage.Printer_Win.SLSpeedChk = chkSLSpeed.Checked;
-				classMyPage.Printer_Win.SLSpeed = (int)tbarSLSpeed.Value;
+				classMyPage.Printer_Win.SLSpeed = tbarSLSpeed.Value;
 				classMyPage.Printer_Win.SLDensityChk = chkSLDensity.Checked;
-				classMyPage.Printer_Win.SLDensity = (int)tbarSLDensity.Value;
+				classMyPage.Printer_Win.SLDensity = tbarSLDensity.Value;
 				classMyPage.Printer_Win.SLPeelPosiChk = chkSLPeelPosi.Checked;
 				classMyPage.Printer_Win.SLPeelPosi = this.tbarSLPeelPosi.Value;
 
@@ -372,8 +372,8 @@ namespace New_Studio
 				classMyPage.Printer_Win.SLUseHakuriChk = chkSLHakuri.Checked;
 				//SIert-PX v4.5.3.0追加
 				classMyPage.Printer_Win.UseSISundouChk = chkUseSISundou.Checked;
-				classMyPage.Printer_Win.SISundou = (int)tbarSISundou.Value;
-				classMyPage.Printer_Win.SISundouTimes = (int)(cmbSISundouTimes.SelectedIndex + 1);
+				classMyPage.Printer_Win.SISundou = tbarSISundou.Value;
+				classMyPage.Printer_Win.SISundouTimes = cmbSISundouTimes.SelectedIndex + 1;
 				classMyPage.Printer_Win.UseSITOffTimeChk = chkSITOffTime.Checked;
 				classMyPage.Printer_Win.SITOffTime = (int)this.nudSITOffTime.Value;
 
@@ -447,8 +447,8 @@ namespace New_Studio
 				classMyPage.Printer_Win.SFPSensorType = cmbSFSensor.SelectedIndex;
 				classMyPage.Printer_Win.SFPHansoMode = cmbSFPHanso.SelectedIndex;
 				classMyPage.Printer_Win.SFZaishitsu = cmbSFInk.SelectedIndex;
-				classMyPage.Printer_Win.SFSpeed = (int)sbSFSpeed.Value;
-				classMyPage.Printer_Win.SFEnergy = (int)sbSFEnergy.Value;
+				classMyPage.Printer_Win.SFSpeed = sbSFSpeed.Value;
+				classMyPage.Printer_Win.SFEnergy = sbSFEnergy.Value;
 				classMyPage.Printer_Win.SFUseTOff = chkSFTOff.Checked;
 				classMyPage.Printer_Win.SFTOffTime = (float)nudSFTOff.Value;
 				classMyPage.Printer_Win.SFHakuri = (float)nudSFHakuri.Value;
@@ -595,7 +595,7 @@ namespace New_Studio
         classMyPage.Printer_Com_Rcl.KenshoMode = cmbRclSRMode.SelectedIndex;
         classMyPage.Printer_Com_Rcl.MultiVoid = cmbRclSRVoid.SelectedIndex;
         
-          j = (int)classMyPage.Printer_Com_Rcl.Func_PriMode;
+          j = classMyPage.Printer_Com_Rcl.Func_PriMode;
 					if(classMyPage.Printer_Com_Rcl.RclPriType == enRclPriType.EVRINIX_R)
 					{
 						if(optRclPriModeR_1.Checked)
@@ -775,7 +775,7 @@ namespace New_Studio
 		          {
 		          }
 		        }
-				if(classMyPage.PrinterType == enPrinterType.RCL && bWinPri == false && j != (int)classMyPage.Printer_Com_Rcl.Func_PriMode)
+				if(classMyPage.PrinterType == enPrinterType.RCL && bWinPri == false && j != classMyPage.Printer_Com_Rcl.Func_PriMode)
 				{
 					if(MessageBox.Show(this, strMessage[125], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 					{

@@ -171,7 +171,7 @@ namespace New_Studio
 			this.Enabled = true;
 			Cursor.Current = Cursors.Default;
 			
-			MessageBox.Show(this, strMessage[145], "Label Studio .NET", (MessageBoxButtons) MessageBoxButtons.OK, (MessageBoxIcon) MessageBoxIcon.Information);
+			MessageBox.Show(this, strMessage[145], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 		/// <summary>
 		/// Writes the drawn area to the key-type reader. The SSET and SEND steps wrap the WT and WP
@@ -207,9 +207,9 @@ namespace New_Studio
 			Cursor.Current = Cursors.Default;
 			
 			if (strReturnString.IndexOf("SUCCEEDED") > -1) {
-				MessageBox.Show(this, strMessage[145] + "\r\n" + strMessage[148], "Label Studio .NET", (MessageBoxButtons) MessageBoxButtons.OK, (MessageBoxIcon) MessageBoxIcon.Information);
+				MessageBox.Show(this, strMessage[145] + "\r\n" + strMessage[148], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} else {
-				MessageBox.Show(this, strMessage[145] + "\r\n" + strMessage[149], "Label Studio .NET", (MessageBoxButtons) MessageBoxButtons.OK, (MessageBoxIcon) MessageBoxIcon.Exclamation);
+				MessageBox.Show(this, strMessage[145] + "\r\n" + strMessage[149], "Label Studio .NET", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void GetBarImage_Token()
@@ -569,7 +569,7 @@ namespace New_Studio
 		{
 			if (chkBarReadSetting.Checked == false) {
 				// Cancel re-checks the box, which runs this handler again with Checked true.
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", (MessageBoxButtons) MessageBoxButtons.OKCancel, (MessageBoxIcon) MessageBoxIcon.Question) == (DialogResult) DialogResult.Cancel) {
+				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) {
 					chkBarReadSetting.Checked = true;
 					
 				}
@@ -719,7 +719,7 @@ namespace New_Studio
 		private void chkSIPaperType_CheckedChanged(System.Object sender, System.EventArgs e)
 		{
 			if (this.chkSIPaperType.Checked == false) {
-				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", (MessageBoxButtons) MessageBoxButtons.OKCancel, (MessageBoxIcon) MessageBoxIcon.Question) == (DialogResult) DialogResult.Cancel) {
+				if (MessageBox.Show(this, strMessage[0], "Label Studio .NET", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) {
 					this.chkSIPaperType.Checked = true;
 				}
 			} else {

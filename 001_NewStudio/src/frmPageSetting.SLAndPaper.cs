@@ -317,7 +317,7 @@ namespace New_Studio
 
 					sNowPrinterName = lstPrinter.SelectedItems[0].Text;
 
-					if((int)utabPage.ActiveTab.Index == 1)	// プリンタ設定
+					if(utabPage.ActiveTab.Index == 1)	// プリンタ設定
 					{
 						PutComboPaperSize(sNowPaperName, iNowPaperNo);
 						piPreview.Refresh();
@@ -375,7 +375,7 @@ namespace New_Studio
 			// "100".
 			Size sPaperSize = (Size)cmbPaperSize.Items[cmbPaperName.SelectedIndex];
 
-			if((int)clsOption.UnitCode == 0)
+			if(clsOption.UnitCode == 0)
 			{
 				if(optPrintOrientation1.Checked == false)
 				{

@@ -426,7 +426,7 @@ namespace New_Studio
             this.iDirection = 0;
             // Unit code 0 values are used as entered; any other unit goes through IMComv_Scr
             // first. The 0.6 factor is the preview scale, so a width of 50 draws as 30.
-            if ((int)clsOption.UnitCode == 0)
+            if (clsOption.UnitCode == 0)
             {
                 LblW = clsTools.Parse_float(this.numLblWidth.Text) * 0.6F;
                 LblH = clsTools.Parse_float(this.numLblHeight.Text) * 0.6F;
@@ -473,7 +473,7 @@ namespace New_Studio
                 {
                     if (this.chkUserPaperSize.Checked)
                     {
-                        if ((int)clsOption.UnitCode == 0)
+                        if (clsOption.UnitCode == 0)
                         {
                             PaperW = clsTools.Parse_float(this.numPaperWidth.Text);
                             PaperH = clsTools.Parse_float(this.numPaperHeight.Text);
@@ -494,7 +494,7 @@ namespace New_Studio
                 }
                 else
                 {
-                    if ((int)clsOption.UnitCode == 0)
+                    if (clsOption.UnitCode == 0)
                     {
                         PaperW = clsTools.Parse_float(this.txtPrintWidth.Text);
                         PaperH = clsTools.Parse_float(this.txtPrintHeight.Text);
@@ -508,7 +508,7 @@ namespace New_Studio
             }
             else
             {
-                if ((int)clsOption.UnitCode == 0)
+                if (clsOption.UnitCode == 0)
                 {
                     PaperW = clsTools.Parse_float(this.txtPrintWidth.Text);
                     PaperH = clsTools.Parse_float(this.txtPrintHeight.Text);

@@ -273,7 +273,7 @@ namespace New_Studio
 			chkSIPaperType.Checked = this.classMyPage.Printer_Win.SIPaperInkType;
 			if (this.classMyPage.Printer_Win.SIPaperInk < 7) {
 				cmbSIPaperInk.SelectedIndex = this.classMyPage.Printer_Win.SIPaperInk;
-			} else if ((int)this.classMyPage.Printer_Win.SIPaperInk == 7) {
+			} else if (this.classMyPage.Printer_Win.SIPaperInk == 7) {
 				//ワンポイントテープ用紙に設定されている時は、一番最後の項目に合わせる
 				cmbSIPaperInk.SelectedIndex = cmbSIPaperInk.Items.Count - 1;
 			} else {
@@ -575,7 +575,7 @@ namespace New_Studio
 				optRclPriModeR_1.Checked = true;
 			}
 
-			if ((int)clsOption.UnitCode == 0) {
+			if (clsOption.UnitCode == 0) {
 				lblUnit_01.Text = "(mm)";
 				lblUnit_02.Text = "(mm)";
 				lblUnit_03.Text = "(mm)";
