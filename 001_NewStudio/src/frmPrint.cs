@@ -21,7 +21,6 @@ namespace New_Studio
 	{
 		internal frmPrint(string sPath)
 		{
-			string subKeF0000Path = "Software\\LabelStudioN";
 			this.sTitleBar = "";
 			this.sLoadPath = "";
 			this.sDefPrinter = "";
@@ -32,7 +31,7 @@ namespace New_Studio
 			RegistryKey currentUser = Registry.CurrentUser;
 			// The key is made under HKEY_CURRENT_USER where it is missing (a profile the installer
 			// never wrote). A missing InstallPath value falls back to the application path.
-			RegistryKey registryKey = currentUser.CreateSubKey(subKeF0000Path);
+			RegistryKey registryKey = currentUser.CreateSubKey("Software\\LabelStudioN");
 			clsOption.sInstallPath = registryKey.GetValue("InstallPath", clsTools.GetAppPath()).ToString();
 			registryKey.Close();
 			clsOption.sSavePath = clsTools.GetSettingPath();
@@ -47,41 +46,40 @@ namespace New_Studio
 			base.Text = this.sTitleBar;
 			if (sPath != "")
 			{
-				int num = 0;
+				int iRet = 0;
 				// Extension check on the last four characters, case-insensitive: "Tag.LSDN" gives
 				// "lsdn", while three-letter extensions include the dot, as in ".lsd".
-				string text = clsTools.Right(sPath, 4);
-				string left = text.ToLower();
-				if (left == "lsdn")
+				string sExt = clsTools.Right(sPath, 4).ToLower();
+				if (sExt == "lsdn")
 				{
-					num = clsFile.StudioFileLoad(sPath, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
+					iRet = clsFile.StudioFileLoad(sPath, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
 				}
-				else if (left == ".lsd")
+				else if (sExt == ".lsd")
 				{
-					num = clsFile_Old.StudioFileLoad(sPath, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
+					iRet = clsFile_Old.StudioFileLoad(sPath, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
 				}
-				else if (left == ".rtw")
+				else if (sExt == ".rtw")
 				{
-					clsRtwToLsdClass clsRtwToLsdClass = new clsRtwToLsdClass();
+					clsRtwToLsdClass clsRtwToLsd = new clsRtwToLsdClass();
 					// sPath is passed by ref, so the converted .lsd name, sLoadPath and the title
 					// all use whatever path Convert leaves in it. A failed conversion loads nothing.
-					num = clsRtwToLsdClass.Convert(ref sPath, ref clsOption.RtwReadType, ref clsOption.RtwChgDotFontType, ref clsOption.sRtwChgDotFontName1, ref clsOption.sRtwChgDotFontName2, ref clsOption.RtwChgGaijiFontType, ref clsOption.sRtwChgGaijiFontName, ref clsOption.iConvertOption);
-					string filename = clsTools.GetDirectoryName(sPath) + "\\" + Path.GetFileNameWithoutExtension(sPath) + ".lsd";
-					if (num >= 0)
+					iRet = clsRtwToLsd.Convert(ref sPath, ref clsOption.RtwReadType, ref clsOption.RtwChgDotFontType, ref clsOption.sRtwChgDotFontName1, ref clsOption.sRtwChgDotFontName2, ref clsOption.RtwChgGaijiFontType, ref clsOption.sRtwChgGaijiFontName, ref clsOption.iConvertOption);
+					string sTempFile = clsTools.GetDirectoryName(sPath) + "\\" + Path.GetFileNameWithoutExtension(sPath) + ".lsd";
+					if (iRet >= 0)
 					{
-						num = clsFile_Old.StudioFileLoad(filename, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
+						iRet = clsFile_Old.StudioFileLoad(sTempFile, ref this.arPartsPrint, this.classPageSetting, this.classAdmini);
 						// The .lsd written by the conversion is only an intermediate step; it is
 						// removed once its contents are in arPartsPrint and classPageSetting.
-						File.Delete(filename);
+						File.Delete(sTempFile);
 					}
 				}
 				else
 				{
-					// Any other extension fails the num >= 0 check, so the title stays without a
+					// Any other extension fails the iRet >= 0 check, so the title stays without a
 					// file name and the file tools are left as set up.
-					num = -1;
+					iRet = -1;
 				}
-				if (num >= 0)
+				if (iRet >= 0)
 				{
 					// A successful load always drops the last entry of arPartsPrint, so the list
 					// must hold at least one item here; on an empty list RemoveAt(-1) throws.
