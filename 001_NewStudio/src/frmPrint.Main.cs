@@ -254,7 +254,7 @@ namespace New_Studio
                 lblUsePaper.Text = classPageSetting.Printer_Com_Rcl.GetPriModeName();
 
                 //単票機　切り取りができるのは デュラ、プラザBRZ、プラザBRZ-As、スマチケプリンターってことです。
-                if (classPageSetting.Printer_Com_Rcl.Cutter == 2 && classPageSetting.Printer_Com_Rcl.RclPriType != enRclPriType.DURA_S && (int)classPageSetting.Printer_Com_Rcl.RclPriType != 0)
+                if (classPageSetting.Printer_Com_Rcl.Cutter == 2 && classPageSetting.Printer_Com_Rcl.RclPriType != enRclPriType.DURA_S && classPageSetting.Printer_Com_Rcl.RclPriType != enRclPriType.DURA_Ⅲ)
                 {
                     udCutCnt.Visible = true;
                     lblNowCount_01.Text = strMessage[61];
@@ -274,7 +274,7 @@ namespace New_Studio
                 {
                     if (ret == 1)
                     {
-                        if ((int)classPageSetting.Printer_Com_Rcl.RclPriType == 0 || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs_RSS)
+                        if (classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SR_RSS || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs || classPageSetting.Printer_Com_Rcl.RclPriType == enRclPriType.DURA_SRs_RSS)
                         {
                             btnBackFeed.Visible = true;
                         }
