@@ -189,7 +189,7 @@ namespace New_Studio
 			ButtonTool mitem;
 			OpenFileDialog dlg;
 
-			switch ((string) e.Tool.Key) {
+			switch (e.Tool.Key) {
 				case "f_Open": //開く
 					dlg = new OpenFileDialog();
 					dlg.Filter = "Label Studio .NET File(*.lsdn)|*.lsdn|Label Studio File(*.lsd)|*.lsd|DURA Rhythm File(*.rtw)|*.Rtw";

@@ -182,7 +182,7 @@ namespace New_Studio
 			// Enter inserts a line break only for Multi input parts; for other parts the grid
 			// keeps its usual Enter handling.
 			if ((e.KeyCode == Keys.Return)) {
-				int PartsBaseNo = clsTools.Parse_int((fgrdParts.GetDataDisplay(e.Row, "PartsNo")).ToString());
+				int PartsBaseNo = clsTools.Parse_int(fgrdParts.GetDataDisplay(e.Row, "PartsNo"));
 				partsbase = (clsParts_Base)arPartsPrint[PartsBaseNo];
 				if (partsbase.InputType == enInputType.Multi) {
 					e.Handled = true;
@@ -204,12 +204,12 @@ namespace New_Studio
 
 			clsParts_Base clsPartsBase = null;
 			for (int i = 1; i <= intRow; i++) {
-				int intVisible = clsTools.Parse_int((fgrdParts.GetDataDisplay(i, "SortNo")).ToString());
+				int intVisible = clsTools.Parse_int(fgrdParts.GetDataDisplay(i, "SortNo"));
 				// SortNo 99999 marks a hidden part. The check reports whether any hidden part
 				// takes its value by Link input.
 				if (intVisible == 99999) {
 					//非表示部品
-					int intPartsIndex = clsTools.Parse_int((fgrdParts.GetDataDisplay(i, "PartsNo")).ToString());
+					int intPartsIndex = clsTools.Parse_int(fgrdParts.GetDataDisplay(i, "PartsNo"));
 					clsPartsBase = (clsParts_Base)arPartsPrint[intPartsIndex];
 					if (clsPartsBase.InputType == enInputType.Link) {
 						return true;
@@ -227,10 +227,10 @@ namespace New_Studio
 
 			clsParts_Base clsPartsBase;
 			for (int i = 1; i <= intRow; i++) {
-				int intVisible = clsTools.Parse_int((fgrdParts.GetDataDisplay(i, "SortNo")).ToString());
+				int intVisible = clsTools.Parse_int(fgrdParts.GetDataDisplay(i, "SortNo"));
 				if (intVisible == 99999) {
 					//非表示部品
-					int intPartsIndex = clsTools.Parse_int((fgrdParts.GetDataDisplay(i, "PartsNo")).ToString());
+					int intPartsIndex = clsTools.Parse_int(fgrdParts.GetDataDisplay(i, "PartsNo"));
 					clsPartsBase = (clsParts_Base)arPartsPrint[intPartsIndex];
 					if (clsPartsBase.InputType == enInputType.Link) {
 						// Writes the recomputed default of each hidden Link part back into its
