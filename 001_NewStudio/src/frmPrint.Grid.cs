@@ -284,12 +284,9 @@ namespace New_Studio
         //------------------------------------------------------
         private void UndoData()
         {
-            string s1 = this.sDefDspList;
-            char[] chArray1 = new char[1];
-            chArray1[0] = ',';
             // Splitting "A,B," gives "A", "B" and a trailing empty entry. Row n takes entry n - 1,
             // so the extra entry is never read.
-            string[] s = s1.Split(chArray1);
+            string[] s = this.sDefDspList.Split(',');
 
             for (int iCount = 1; iCount <= fgrdParts.Rows.Count - 1; iCount++)
             {
@@ -614,7 +611,6 @@ namespace New_Studio
                     }
 
                     int iReturn = SharedMemory.GetSharedStatus(classPageSetting.PortName + "_MAP");
-                    int iStatus;
                     // Status 0 counts as finished. -109 also counts as finished when the SL hakuri
                     // check is turned off. The form unlocks only if the job queue is empty as
                     // well.
@@ -633,8 +629,7 @@ namespace New_Studio
                     // The timer is stopped while a message box may be open, so ticks do not pile
                     // up further dialogs. It is started again afterwards to keep polling.
                     timer1.Enabled = false;
-                    iStatus = iReturn;
-                    switch (iStatus)
+                    switch (iReturn)
                     {
                         case -101:
                             {
