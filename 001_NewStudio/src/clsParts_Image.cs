@@ -535,7 +535,7 @@ namespace New_Studio
         // * 返り値説明：
         // * 更新日：2004/01/06
         // ***********************************************
-        public static int MakeBlackBmp(byte[] byImageData, MemoryStream msRet, System.Drawing.SizeF szPartsSize, int iRotate, string sBmpPath, int iDPI, bool bTrue)
+        public static int MakeBlackBmp(byte[] byImageData, MemoryStream msRet, System.Drawing.SizeF szPartsSize, int iRotate, string sBmpPath, int iDPI, bool bPrinterDotImage)
         {
             Size szRet = clsTools.GetChgDPIPix_S(szPartsSize, iDPI);
             Int32 dW = 0;
@@ -568,7 +568,7 @@ namespace New_Studio
                 command.Flags = RotateCommandFlags.Resize;
                 command.Run(iImage);
 
-                if (bTrue == false)
+                if (bPrinterDotImage == false)
                 {
                     dW = szSize.Width;
                     dH = szSize.Height;
