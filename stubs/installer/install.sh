@@ -6,7 +6,7 @@
 # Windows (clsTools.OSChk) and the help files are the maker's documents.
 # Use: sh stubs/installer/install.sh [install folder] [version]
 cd "$(dirname "$0")/../.." || exit 1
-DIR=$(cd "${1:-001_NewStudio/bin/Debug}" && pwd) || exit 1
+DIR=$(cd "${1:-NewStudio/bin/Debug}" && pwd) || exit 1
 VER=${2:-1.0.0}
 KEY="$HOME/.mono/registry/CurrentUser/software/labelstudion"
 mkdir -p "$KEY" || exit 1
