@@ -98,7 +98,7 @@ namespace LsdServerN
                 {
                     // The install path is joined with no separator, so InstallPath must end in a
                     // backslash.
-                    string sProName = clsOption.sInstallPath + (string)"StatusServer.exe";
+                    string sProName = clsOption.sInstallPath + "StatusServer.exe";
                     StProcess = Process.Start(sProName);
                 }
             }

@@ -575,8 +575,8 @@ namespace LsdServerN
                     return -3;
                 // The reverse of ImageSize. Screen size is times 10, converted, then rounded to
                 // whole 0.1 mm units, so a round trip can differ by rounding.
-                iWidth = (int)Math.Round((double)clsTools.PMComv_ScrF(cTmpParts.PartsSize.Width * 10.0f));
-                iHeight = (int)Math.Round((double)clsTools.PMComv_ScrF(cTmpParts.PartsSize.Height * 10.0f));
+                iWidth = (int)Math.Round(clsTools.PMComv_ScrF(cTmpParts.PartsSize.Width * 10.0f));
+                iHeight = (int)Math.Round(clsTools.PMComv_ScrF(cTmpParts.PartsSize.Height * 10.0f));
             }
             return 0;
         }
