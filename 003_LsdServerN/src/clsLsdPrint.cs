@@ -619,13 +619,13 @@ namespace LsdServerN
                     {
                         // SendType 0 means USB and 1 means COM; the port number is the name minus
                         // its prefix, so "USB3" gives 3 and "COM2" gives 2.
-                        LabelStudio.PageSetting.SendCommand.SendType = 0;
+                        LabelStudio.PageSetting.SendCommand.SendType = New_Studio.clsSendCommand.UsrPort.UsbToIsh;
                         LabelStudio.PageSetting.SendCommand.PortNo = New_Studio.clsTools.Parse_int(
                                                   LabelStudio.PageSetting.PortName.Replace("USB",""));
                     }
                     else if (LabelStudio.PageSetting.PortName.IndexOf("COM") > -1)
                     {
-                        LabelStudio.PageSetting.SendCommand.SendType = 1;
+                        LabelStudio.PageSetting.SendCommand.SendType = New_Studio.clsSendCommand.UsrPort.CommToIsh;
                         LabelStudio.PageSetting.SendCommand.PortNo = New_Studio.clsTools.Parse_int(
                                                   LabelStudio.PageSetting.PortName.Replace("COM", ""));
                     }
@@ -714,7 +714,7 @@ namespace LsdServerN
             while (sSta != "0000" && sSta != "8C00")
             {
                 LabelStudio.PageSetting.SendCommand.SendText(sCmd);
-                if (LabelStudio.PageSetting.SendCommand.SendType == 0)
+                if (LabelStudio.PageSetting.SendCommand.SendType == New_Studio.clsSendCommand.UsrPort.UsbToIsh)
                 {
                     sSta = New_Studio.clsTools.Left(
                              New_Studio.clsTools.Right(
