@@ -341,7 +341,7 @@ namespace LsdServerN
             // from the UI thread.
             System.Windows.Forms.Application.DoEvents();
 
-            int iRet = 0;
+            int iCnt = 0;
             int conErrOff = 0, sts = 0;
             if (LabelStudio.bFileLoad == false) return -1;
             if (LabelStudio.PageSetting.PrinterName == "") return -2;
@@ -401,17 +401,17 @@ namespace LsdServerN
                             // The spooler is queried again only every 10000 polls, so an offline
                             // state is noticed late, and it is the only way out of this wait
                             // besides a reply.
-                            if (iRet > 10000)
+                            if (iCnt > 10000)
                             {
                                 cRetPriData = New_Studio.clsPrinter_Win.GetPrinterInf(LabelStudio.PageSetting.PrinterName);
-                                iRet = 0;
+                                iCnt = 0;
                             }
                             if (cRetPriData.Offline == true)
                             {
                                 cTrAPI.Dispose();
                                 return -4;
                             }
-                            iRet++;
+                            iCnt++;
                         }
 
                         System.Windows.Forms.Application.DoEvents();
@@ -431,17 +431,17 @@ namespace LsdServerN
                         {
                             System.Windows.Forms.Application.DoEvents();
 
-                            if (iRet > 10000)
+                            if (iCnt > 10000)
                             {
                                 cRetPriData = New_Studio.clsPrinter_Win.GetPrinterInf(LabelStudio.PageSetting.PrinterName);
-                                iRet = 0;
+                                iCnt = 0;
                             }
                             if (cRetPriData.Offline == true)
                             {
                                 cTrAPI2.Dispose();
                                 return -4;
                             }
-                            iRet++;
+                            iCnt++;
                         }
 
                         System.Windows.Forms.Application.DoEvents();
