@@ -341,7 +341,7 @@ namespace LsdServerN
             // from the UI thread.
             System.Windows.Forms.Application.DoEvents();
 
-            int iRet = 0;
+            int iCnt = 0;
             int conErrOff = 0, sts = 0;
             if (LabelStudio.bFileLoad == false) return -1;
             if (LabelStudio.PageSetting.PrinterName == "") return -2;
@@ -401,17 +401,17 @@ namespace LsdServerN
                             // The spooler is queried again only every 10000 polls, so an offline
                             // state is noticed late, and it is the only way out of this wait
                             // besides a reply.
-                            if (iRet > 10000)
+                            if (iCnt > 10000)
                             {
                                 cRetPriData = New_Studio.clsPrinter_Win.GetPrinterInf(LabelStudio.PageSetting.PrinterName);
-                                iRet = 0;
+                                iCnt = 0;
                             }
                             if (cRetPriData.Offline == true)
                             {
                                 cTrAPI.Dispose();
                                 return -4;
                             }
-                            iRet++;
+                            iCnt++;
                         }
 
                         System.Windows.Forms.Application.DoEvents();
@@ -431,17 +431,17 @@ namespace LsdServerN
                         {
                             System.Windows.Forms.Application.DoEvents();
 
-                            if (iRet > 10000)
+                            if (iCnt > 10000)
                             {
                                 cRetPriData = New_Studio.clsPrinter_Win.GetPrinterInf(LabelStudio.PageSetting.PrinterName);
-                                iRet = 0;
+                                iCnt = 0;
                             }
                             if (cRetPriData.Offline == true)
                             {
                                 cTrAPI2.Dispose();
                                 return -4;
                             }
-                            iRet++;
+                            iCnt++;
                         }
 
                         System.Windows.Forms.Application.DoEvents();
@@ -619,13 +619,13 @@ namespace LsdServerN
                     {
                         // SendType 0 means USB and 1 means COM; the port number is the name minus
                         // its prefix, so "USB3" gives 3 and "COM2" gives 2.
-                        LabelStudio.PageSetting.SendCommand.SendType = 0;
+                        LabelStudio.PageSetting.SendCommand.SendType = New_Studio.clsSendCommand.UsrPort.UsbToIsh;
                         LabelStudio.PageSetting.SendCommand.PortNo = New_Studio.clsTools.Parse_int(
                                                   LabelStudio.PageSetting.PortName.Replace("USB",""));
                     }
                     else if (LabelStudio.PageSetting.PortName.IndexOf("COM") > -1)
                     {
-                        LabelStudio.PageSetting.SendCommand.SendType = 1;
+                        LabelStudio.PageSetting.SendCommand.SendType = New_Studio.clsSendCommand.UsrPort.CommToIsh;
                         LabelStudio.PageSetting.SendCommand.PortNo = New_Studio.clsTools.Parse_int(
                                                   LabelStudio.PageSetting.PortName.Replace("COM", ""));
                     }
@@ -714,7 +714,7 @@ namespace LsdServerN
             while (sSta != "0000" && sSta != "8C00")
             {
                 LabelStudio.PageSetting.SendCommand.SendText(sCmd);
-                if (LabelStudio.PageSetting.SendCommand.SendType == 0)
+                if (LabelStudio.PageSetting.SendCommand.SendType == New_Studio.clsSendCommand.UsrPort.UsbToIsh)
                 {
                     sSta = New_Studio.clsTools.Left(
                              New_Studio.clsTools.Right(
